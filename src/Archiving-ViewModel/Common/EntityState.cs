@@ -1,0 +1,10 @@
+namespace Valvovo.ArchivingUI.Common
+{
+    public enum EntityState
+    {
+        Unchanged,
+        Added,
+        Modified,
+        Deleted,
+    }
+}

@@ -1,0 +1,8 @@
+namespace Valvovo.ArchivingUI.Common
+{
+    public enum ReturnMode
+    {
+        Cancel,
+        Ok
+    }
+}

@@ -1,0 +1,15 @@
+using System.Windows.Controls;
+
+namespace Valvovo.ArchivingUI.Entry.Document
+{
+    /// <summary>
+    /// Interaction logic for DocumentTypeFieldsView.xaml
+    /// </summary>
+    public partial class DocumentTypeFieldsView
+    {
+        public DocumentTypeFieldsView()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+using System.Drawing.Imaging;
+
+namespace Valvovo.ArchivingUI.Scan
+{
+    public class ScanFileFormat
+    {
+        public Guid Id { get; set; }
+        public string Extension { get; set; }
+    }
+}

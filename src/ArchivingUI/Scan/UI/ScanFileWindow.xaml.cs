@@ -1,0 +1,27 @@
+using Valvovo.ArchivingUI.CustomControl;
+using System;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace Valvovo.ArchivingUI.Scan.UI
+{
+    /// <summary>
+    /// Interaction logic for ScanFileWindow.xaml
+    /// </summary>
+    public partial class ScanFileWindow : CustomWindow
+    {
+        public ScanFileWindow()
+        {
+            this.InitializeComponent();
+        }
+
+        protected override void OnContentRendered(EventArgs e)
+        {
+            var vm = this.DataContext as ScanFileWindowViewModel;
+            if (vm != null)
+            {
+                SubscribeToMessageBoxRequest(vm, true);
+            }
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using Valvovo.Archiving.Search.Structure;
+using Valvovo.ArchivingUI.Search.UiQueryBuilder.RuleValue;
+
+namespace Valvovo.ArchivingUI.Search.UiQueryBuilder.UiSearchField
+{
+	public class UiTextSearchField : UiTextualOperatorsSearchField
+	{
+		public UiTextSearchField(SearchField searchField, Operator defaultSelectedOperator = Operator.Equal)
+			: base(searchField, defaultSelectedOperator)
+		{ }
+
+		public override RuleValueViewModelBase CreateRuleValueViewModel()
+		{
+			return new RuleTextValueViewModel();
+		}
+	}
+}

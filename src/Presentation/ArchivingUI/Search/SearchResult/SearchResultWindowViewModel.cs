@@ -1,0 +1,32 @@
+using Valvovo.ArchivingUI.Common;
+using Valvovo.ArchivingUI.Entry.Document;
+using Valvovo.ArchivingUI.Entry.Group;
+using Valvovo.Archiving.Search.Structure;
+using Microsoft.Practices.Unity;
+using Valvovo.Archiving.Services.IService;
+using Valvovo.ArchivingUI.Entry.GroupType;
+using Valvovo.Archiving.Model;
+using Valvovo.Archiving.Model.Exceptions;
+using Valvovo.ArchivingUI.Entry;
+using Valvovo.ArchivingUI.Entry.DocumentType;
+using Valvovo.Archiving.Repository.IRepository;
+
+namespace Valvovo.ArchivingUI.Search.SearchResult {
+    public class SearchResultWindowViewModel : WindowViewModelBase {
+        private SearchResultViewModel searchResultViewModel;
+        public SearchResultViewModel SearchResultViewModel {
+            get { return searchResultViewModel; }
+            set { SetProperty(ref searchResultViewModel, value); }
+        }
+
+        public SearchResultWindowViewModel(QueryStructure query) {
+            searchResultViewModel = new SearchResultViewModel(query);
+
+            searchResultViewModel.Close += OnSearchResultViewClose;
+        }
+
+        private void OnSearchResultViewClose() {
+            Close();
+        }
+    }
+}

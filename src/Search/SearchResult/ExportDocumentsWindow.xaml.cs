@@ -1,0 +1,25 @@
+using System;
+using System.Runtime.CompilerServices;
+
+namespace Valvovo.ArchivingUI.Search.SearchResult
+{
+    public partial class ExportDocumentsWindow
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public ExportDocumentsWindow()
+            : base()
+        {
+            InitializeComponent();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected override void OnContentRendered(EventArgs e)
+        {
+            var viewModel = DataContext as ExportDocumentsWindowViewModel;
+            if (viewModel != null)
+            {
+                SubscribeToMessageBoxRequest(viewModel, true);
+            }
+        }
+    }
+}

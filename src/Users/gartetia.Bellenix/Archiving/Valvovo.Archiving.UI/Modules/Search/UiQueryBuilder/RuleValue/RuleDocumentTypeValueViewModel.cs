@@ -1,0 +1,6 @@
+namespace Valvovo.ArchivingUI.Search.UiQueryBuilder.RuleValue
+{
+    public class RuleDocumentTypeValueViewModel : RuleComboBoxValueViewModel<System.Guid, string>
+    {
+    }
+}

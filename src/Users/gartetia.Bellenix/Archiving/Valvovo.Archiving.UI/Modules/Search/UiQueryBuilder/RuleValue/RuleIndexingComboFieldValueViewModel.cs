@@ -1,0 +1,8 @@
+using System;
+
+namespace Valvovo.ArchivingUI.Search.UiQueryBuilder.RuleValue
+{
+    public class RuleIndexingComboFieldValueViewModel : RuleComboBoxValueViewModel<Guid, string>
+    {
+    }
+}
