@@ -1,0 +1,12 @@
+namespace Valvovo.Archiving.Model.Enumerations
+{
+    public enum DocumentProperty
+    {
+        CreateDate,
+        DocumentName,
+        DocumentFileName,
+        DocumentCreatedBy,
+        DocumentSizeKB,
+        idDocumentType
+    }
+}

@@ -1,0 +1,42 @@
+using System;
+using Valvovo.Archiving.Repository.IRepository;
+
+namespace Valvovo.Archiving.Repository
+{
+    /// <summary>
+    /// A unique field holds each value once among the documents of one document type; empty values are not counted.
+    /// </summary>
+    public class DocumentFieldValueRepository : IDocumentFieldValueRepository
+    {
+        public bool IsUsedField(Guid fieldId)
+        {
+            using (var db = new Database())
+            {
+                return db.Exists("SELECT 1 FROM DocumentFieldValues WHERE FieldID = @p0 AND IFNULL(Value, '') <> ''", fieldId);
+            }
+        }
+
+        public bool IsThereRepetition(Guid fieldId)
+        {
+            using (var db = new Database())
+            {
+                return db.Exists("SELECT 1 FROM DocumentFieldValues v JOIN Documents d ON d.ID = v.DocumentID WHERE v.FieldID = @p0 AND IFNULL(v.Value, '') <> '' " +
+                    "GROUP BY d.DocumentTypeID, v.Value HAVING COUNT(DISTINCT v.DocumentID) > 1", fieldId);
+            }
+        }
+
+        public bool IsUnique(string value, Guid fieldId, Guid documentId, Guid documentTypeId)
+        {
+            if (string.IsNullOrEmpty(value))
+            {
+                return true;
+            }
+
+            using (var db = new Database())
+            {
+                return !db.Exists("SELECT 1 FROM DocumentFieldValues v JOIN Documents d ON d.ID = v.DocumentID WHERE v.FieldID = @p0 AND v.Value = @p1 AND d.DocumentTypeID = @p2 AND d.ID <> @p3",
+                    fieldId, value, documentTypeId, documentId);
+            }
+        }
+    }
+}

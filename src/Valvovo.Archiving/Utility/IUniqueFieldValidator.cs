@@ -1,0 +1,9 @@
+using System;
+
+namespace Valvovo.Archiving.Utility
+{
+    public interface IUniqueFieldValidator
+    {
+        bool IsUnique(string value, Guid fieldId, Guid documentId, Guid documentTypeId);
+    }
+}

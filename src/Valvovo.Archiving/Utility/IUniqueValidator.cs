@@ -1,0 +1,7 @@
+namespace Valvovo.Archiving.Utility
+{
+    public interface IUniqueValidator
+    {
+        bool IsUnique(string value);
+    }
+}
