@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Interop;
 using Valvovo.ArchivingUI.CustomControl;
-using Microsoft.Practices.Unity;
 
 namespace Valvovo.ArchivingUI.Common
 {

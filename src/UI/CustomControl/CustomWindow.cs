@@ -108,7 +108,7 @@ namespace Valvovo.ArchivingUI.CustomControl
             var command = new EventToCommandBehavior()
             {
                 Command = viewModel.CloseCommand,
-                Event = "Closed",
+                Event = "Closing",
                 PassArguments = true
             };
 

@@ -1,11 +1,9 @@
-using Valvovo.Archiving.Common;
-using Microsoft.Practices.Unity;
+using Unity;
 using QuickConverter;
 using System;
 using System.Globalization;
 using System.Threading;
 using System.Windows;
-using Telerik.Windows.Controls;
 
 namespace Valvovo.ArchivingUI.Common
 {
@@ -73,6 +71,7 @@ namespace Valvovo.ArchivingUI.Common
         private static void InitializeLocalizationManager()
         {
             Net.Localization.Localizer.AddResource("Valvovo.ArchivingUI.Properties.Resources");
+            Telerik.Windows.Controls.LocalizationManager.Manager = new CustomLocalizationManager();
         }
 
         private static void InitializeWindowLoaderService()
@@ -101,13 +100,13 @@ namespace Valvovo.ArchivingUI.Common
         {
             if (Application.Current == null)
                 new Application{ShutdownMode = ShutdownMode.OnExplicitShutdown};
-            Application.Current.Resources.MergedDictionaries.Add(Application.LoadComponent(new Uri("/ArchivingUI.Common;component/ThemeResources/Dictionary.xaml", UriKind.Relative)) as ResourceDictionary);
-            Application.Current.Resources.MergedDictionaries.Add(Application.LoadComponent(new Uri("/ArchivingUI.Common;component/ThemeResources/ColorDictionary.xaml", UriKind.Relative)) as ResourceDictionary);
-            Application.Current.Resources.MergedDictionaries.Add(Application.LoadComponent(new Uri("/ArchivingUI.Common;component/ThemeResources/Non-fluidButtonsDictionary.xaml", UriKind.Relative)) as ResourceDictionary);
-            Application.Current.Resources.MergedDictionaries.Add(Application.LoadComponent(new Uri("/ArchivingUI.Common;component/ThemeResources/Telerik/Wizard/WizardDictionary.xaml", UriKind.Relative)) as ResourceDictionary);
-            Application.Current.Resources.MergedDictionaries.Add(Application.LoadComponent(new Uri("/ArchivingUI.Common;component/ThemeResources/Telerik/Buttons/ButtonsDictionary.xaml", UriKind.Relative)) as ResourceDictionary);
-            Application.Current.Resources.MergedDictionaries.Add(Application.LoadComponent(new Uri("/ArchivingUI.Common;component/ThemeResources/Telerik/GridView/GridViewDictionary.xaml", UriKind.Relative)) as ResourceDictionary);
-            Application.Current.Resources.MergedDictionaries.Add(Application.LoadComponent(new Uri("/ArchivingUI.Common;component/ThemeResources/Telerik/GridView/GridViewRowActionsPanel.xaml", UriKind.Relative)) as ResourceDictionary);
+            Application.Current.Resources.MergedDictionaries.Add(Application.LoadComponent(new Uri("/Valvovo.ArchivingUI;component/ThemeResources/Dictionary.xaml", UriKind.Relative)) as ResourceDictionary);
+            Application.Current.Resources.MergedDictionaries.Add(Application.LoadComponent(new Uri("/Valvovo.ArchivingUI;component/ThemeResources/ColorDictionary.xaml", UriKind.Relative)) as ResourceDictionary);
+            Application.Current.Resources.MergedDictionaries.Add(Application.LoadComponent(new Uri("/Valvovo.ArchivingUI;component/ThemeResources/Non-fluidButtonsDictionary.xaml", UriKind.Relative)) as ResourceDictionary);
+            Application.Current.Resources.MergedDictionaries.Add(Application.LoadComponent(new Uri("/Valvovo.ArchivingUI;component/ThemeResources/Telerik/Wizard/WizardDictionary.xaml", UriKind.Relative)) as ResourceDictionary);
+            Application.Current.Resources.MergedDictionaries.Add(Application.LoadComponent(new Uri("/Valvovo.ArchivingUI;component/ThemeResources/Telerik/Buttons/ButtonsDictionary.xaml", UriKind.Relative)) as ResourceDictionary);
+            Application.Current.Resources.MergedDictionaries.Add(Application.LoadComponent(new Uri("/Valvovo.ArchivingUI;component/ThemeResources/Telerik/GridView/GridViewDictionary.xaml", UriKind.Relative)) as ResourceDictionary);
+            Application.Current.Resources.MergedDictionaries.Add(Application.LoadComponent(new Uri("/Valvovo.ArchivingUI;component/ThemeResources/Telerik/GridView/GridViewRowActionsPanel.xaml", UriKind.Relative)) as ResourceDictionary);
             Telerik.Windows.Controls.Office2013Palette.LoadPreset(Telerik.Windows.Controls.Office2013Palette.ColorVariation.White);
             AddContentDataTemplateSelector();
             AddFontSetting();

@@ -2,8 +2,8 @@ using Valvovo.Archiving.DocumentSource;
 using Valvovo.Archiving.DocumentSource.Repository;
 using Valvovo.Archiving.Repository;
 using Valvovo.Archiving.Repository.IRepository;
-using Microsoft.Practices.Unity;
-using Telerik.Windows.Controls;
+using Unity;
+using Unity.Lifetime;
 using System.Windows.Controls;
 
 namespace Valvovo.ArchivingUI.Common
@@ -13,7 +13,7 @@ namespace Valvovo.ArchivingUI.Common
         private static readonly IUnityContainer container;
         static ContainerHelper()
         {
-            container = new Microsoft.Practices.Unity.UnityContainer();
+            container = new UnityContainer();
             container.RegisterType<IFieldsRepository, FieldsRepository>();
             container.RegisterType<IDocumentTypesRepository, DocumentTypesRepository>();
             container.RegisterType<IDocumentsRepository, DocumentsRepository>();

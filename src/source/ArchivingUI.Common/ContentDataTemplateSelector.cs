@@ -2,7 +2,6 @@ using System;
 using System.Collections.Concurrent;
 using System.Windows;
 using System.Windows.Controls;
-using Microsoft.Practices.ObjectBuilder2;
 
 namespace Valvovo.ArchivingUI.Common
 {
@@ -23,7 +22,7 @@ namespace Valvovo.ArchivingUI.Common
                     var typeString = itemType.FullName;
                     if (!containerElement.Resources.Contains(itemType))
                     {
-                        var viewType = Type.GetType(typeString.Replace("ViewModel", ""));
+                        var viewType = Type.GetType(typeString.Replace("ViewModel", "View"));
                         if (viewType != null)
                         {
                             var dataTemplate = new DataTemplate { DataType = itemType };

@@ -135,6 +135,7 @@ namespace Valvovo.ArchivingUI.Message
             switch (this.valvovoMessageBoxType)
             {
                 case ValvovoMessageBoxType.ErrOk:
+                case ValvovoMessageBoxType.Error:
                     ValvovoMessageBox.ErrOk(this.messageBoxText, this.instructions, this.caption);
                     break;
                 case ValvovoMessageBoxType.ErrYesNo:
@@ -163,9 +164,11 @@ namespace Valvovo.ArchivingUI.Message
                     ValvovoMessageBox.InfoBox(this.messageBoxText, this.instructions, this.caption);
                     break;
                 case ValvovoMessageBoxType.WarnOk:
+                case ValvovoMessageBoxType.Warning:
                     ValvovoMessageBox.WarnOk(this.messageBoxText, this.instructions, this.caption);
                     break;
                 case ValvovoMessageBoxType.WarnYesNo:
+                case ValvovoMessageBoxType.WarningYesNo:
                     resultMessageBox = ValvovoMessageBox.WarnYesNo(this.messageBoxText, this.instructions, this.caption);
                     break;
                 case ValvovoMessageBoxType.WarnNoYes:
