@@ -189,7 +189,7 @@ namespace Valvovo.ArchivingUI.ModelProxy
         {
             get
             {
-                return Utility.GetSizeInKiloBytes(Size);
+                return Utility.GetSizeInKiloBytes(Size, 3);
             }
         }
 

@@ -2,25 +2,18 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
-using Valvovo.MLog;
 using Valvovo.Archiving.Common;
-using Valvovo.Archiving.Common.Exceptions;
 using Valvovo.Archiving.Model;
 using Valvovo.Archiving.Model.Enumerations;
-using Valvovo.Archiving.Repository.ConcreteRepository;
 using Valvovo.Archiving.Repository.IRepository;
 using Valvovo.Archiving.Utility;
 using Valvovo.ArchivingUI.Common;
-using Valvovo.ArchivingUI.Common.Validation.DocumentsValidation;
 using Valvovo.ArchivingUI.Entry.Helper;
 using Valvovo.ArchivingUI.ExceptionHandling;
 using Valvovo.ArchivingUI.ModelProxy;
-using Valvovo.Utility.Exceptions.Database;
-using Microsoft.Practices.Unity;
+using Unity;
 using Valvovo.Net.Localization;
 using Valvovo.Archiving.Security.Provider;
-using ValvovoNetCore.Controls.RtlControls;
-using Valvovo.Archiving.Model.Search.ModelElements;
 using System.Windows;
 using ValvovoNetCore.Helpers;
 
@@ -40,7 +33,7 @@ namespace Valvovo.ArchivingUI.Entry.Document
             get { return documentTypeFields; }
             set
             {
-                SetProperty(ref documentTypeFields, value, () => DocumentTypeFields);
+                SetProperty(ref documentTypeFields, value);
                 DocumentTypeFields.DocumentTypesViewModel.SelectedDocumentTypeChanged += OnSelectedDocumentTypeChanged;
                 DocumentTypeFields.IndexingFieldsViewModel.FieldValueChanged += OnFieldValueChanged;
             }
@@ -50,7 +43,7 @@ namespace Valvovo.ArchivingUI.Entry.Document
         public bool IsBusy
         {
             get { return isBusy; }
-            set { SetProperty(ref isBusy, value, () => IsBusy); }
+            set { SetProperty(ref isBusy, value); }
         }
 
         private FileListViewModel files;
@@ -59,7 +52,7 @@ namespace Valvovo.ArchivingUI.Entry.Document
             get { return files; }
             set
             {
-                SetProperty(ref files, value, () => Files);
+                SetProperty(ref files, value);
                 Files.FileAdded += OnFileAdded;
                 Files.FileDeleted += OnFileDeleted;
             }
@@ -71,7 +64,7 @@ namespace Valvovo.ArchivingUI.Entry.Document
             get => document;
             set
             {
-                SetProperty(ref document, value, () => Document);
+                SetProperty(ref document, value);
                 document.PropertyChanged += OnPropertyChanged;
                 document.ErrorsChanged += RaiseCanExecuteChanged;
             }
@@ -81,7 +74,7 @@ namespace Valvovo.ArchivingUI.Entry.Document
         public EntryMode Mode
         {
             get { return mode; }
-            set { SetProperty(ref mode, value, () => Mode); }
+            set { SetProperty(ref mode, value); }
         }
 
         public bool isModified;
@@ -93,7 +86,7 @@ namespace Valvovo.ArchivingUI.Entry.Document
             }
             set
             {
-                SetProperty(ref isModified, value, () => IsModified);
+                SetProperty(ref isModified, value);
             }
         }
 
@@ -122,7 +115,7 @@ namespace Valvovo.ArchivingUI.Entry.Document
                 Document.Document.Name = repository.GetDocumentDefaultName(documentTypeId, itemId, itemTypeId);
             var addSecurity = CheckDocumentEditingOperationSecurity(OperationType.AddDocumentFile);
             var editSecurity = CheckDocumentEditingOperationSecurity(OperationType.EditDocumentFile);
-            DocumentTypeFields = new DocumentTypeFieldsViewModel(Document.FieldsValues, Document.DocumentTypeID, documentTypeId, Mode, addSecurity, editSecurity);
+            DocumentTypeFields = new DocumentTypeFieldsViewModel(Document.FieldsValues, Document.DocumentTypeID, documentTypeId, Mode, editSecurity, addSecurity);
             Files = new FileListViewModel(Document.Files, Mode, searchFields);
             Files.FileOperationAllowed += OnGetFileOpeartionSecurity;
             Files.AllowedExtensions = DocumentTypeFields.GetSelectedDocumentTypeFileFormats();
@@ -296,7 +289,7 @@ namespace Valvovo.ArchivingUI.Entry.Document
 
         private bool CheckAddSecurity()
         {
-            return SecurityProvider.GetDocumentCardPermission(Configuration.DocumentCardType, (int)OperationType.AddDocument,
+            return SecurityProvider.GetDocumentCardPermission(Archiving.Common.Configuration.DocumentCardType, (int)OperationType.AddDocument,
                 Document.Document.Security, DocumentTypeFields.GetSelectedDocumentTypeId(), searchFields);
         }
 
@@ -314,7 +307,7 @@ namespace Valvovo.ArchivingUI.Entry.Document
         {
             if (Document.Document == null)
                 return false;
-            return SecurityProvider.GetDocumentCardPermission(Configuration.DocumentCardType, (int)documentPermission,
+            return SecurityProvider.GetDocumentCardPermission(Archiving.Common.Configuration.DocumentCardType, (int)documentPermission,
                 repository.GetSecurityLevel(Document.Document.ID), Document.Document.DocumentTypeID, searchFields);
         }
 
@@ -323,7 +316,7 @@ namespace Valvovo.ArchivingUI.Entry.Document
             if (Document.Document == null)
                 return false;
             return ((Mode == EntryMode.Edit ? CheckEditDocumentSecurity() : CheckAddDocumentSecurity()) && 
-                SecurityProvider.GetPermission(Configuration.DocumentCardType, (int)operation, 
+                SecurityProvider.GetPermission(Archiving.Common.Configuration.DocumentCardType, (int)operation, 
                 repository.GetSecurityLevel(Document.Document.ID), Document.Document.DocumentTypeID));
         }
 
@@ -360,7 +353,7 @@ namespace Valvovo.ArchivingUI.Entry.Document
                 Document.Document.Files.Add(file);
             }
             Document.Document.ModifyDate = DateTime.Now;
-            Document.Document.ModifiedBy = Configuration.CurrentUser;
+            Document.Document.ModifiedBy = Archiving.Common.Configuration.CurrentUser;
             repository.ModifyDocument(Document.Document);
             return true;
         }
@@ -388,7 +381,7 @@ namespace Valvovo.ArchivingUI.Entry.Document
                 file.DocumentId = Document.Document.ID;
                 Document.Document.Files.Add(file);
             }
-            Document.Document.AddedBy = Configuration.CurrentUser;
+            Document.Document.AddedBy = Archiving.Common.Configuration.CurrentUser;
             Document.Document.CreationDate = DateTime.Now;
             repository.AddDocument(Document.Document);
             return true;
@@ -438,7 +431,7 @@ namespace Valvovo.ArchivingUI.Entry.Document
         private void OnFieldValueChanged()
         {
             IsModified = true;
-            RaiseCanExecuteChanged(null, new DataErrorsChangedEventArgs(PropertyUtil.GetPropertyName(() => DocumentTypeFields.IndexingFieldsViewModel.FieldsValidationErrors)));
+            RaiseCanExecuteChanged(null, new DataErrorsChangedEventArgs(PropertyUtil.GetPropertyName(() => DocumentTypeFields.IndexingFieldsViewModel.FieldsValue)));
         }
 
         private void OnGetFileOpeartionSecurity(GetFileOpeartionSecurityEventArgs args)

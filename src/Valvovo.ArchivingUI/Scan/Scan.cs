@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
-using Valvovo.Archiving.Common.Model;
 using Valvovo.ArchivingUI.Common;
 using Valvovo.Net.Localization;
 using Saraff.Twain;

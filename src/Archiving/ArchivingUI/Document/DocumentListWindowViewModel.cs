@@ -20,6 +20,7 @@ namespace Valvovo.ArchivingUI.Entry.Document
                           (sourceName == "" ? "" : "LabelOwnerOfValvovoItems" + sourceName);
             documentsListViewModel = new DocumentListViewModel(searchFields, documentsRepository, valvovoItemType);
             documentsListViewModel.Close += OnDocumentListViewClose;
+            documentsListViewModel.LoadDocuments();
         }
 
         public DocumentListViewModel DocumentsListViewModel

@@ -1,5 +1,3 @@
-using System.Windows.Controls;
-
 namespace Valvovo.ArchivingUI.Entry.Document
 {
     /// <summary>

@@ -7,7 +7,7 @@ using Valvovo.Archiving.Repository.IRepository;
 using Valvovo.ArchivingUI.Common;
 using Valvovo.ArchivingUI.Entry.Controls;
 using Valvovo.ArchivingUI.Entry.DocumentType;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace Valvovo.ArchivingUI.Entry.Document
 {
@@ -46,7 +46,7 @@ namespace Valvovo.ArchivingUI.Entry.Document
             
             var relatedTypeReop = ContainerHelper.Container.Resolve<IRelatedTypesRepository>();
             var relatedDocumentTypes = relatedTypeReop.GetRelatedDocumentTypes(typeId);
-            if (Mode == EntryMode.Update || Mode == EntryMode.ReadOnly)
+            if (Mode == EntryMode.Edit || Mode == EntryMode.ReadOnly)
             {
                 var userDocumentType = relatedDocumentTypes.FirstOrDefault(docType => docType.ID == documentTypeId);
                 if (userDocumentType == null)
@@ -101,7 +101,7 @@ namespace Valvovo.ArchivingUI.Entry.Document
         public List<DocumentFieldValue> GetFieldsValue()
         {
             return IndexingFieldsViewModel.ControlsViewModel
-                .Where(controlView => controlView.FieldType != FieldType.TreeviewType)
+                .Where(controlView => controlView.FieldType != FieldType.TreeviewType && controlView.FieldType != FieldType.Label)
                 .Select(controlView => new DocumentFieldValue { Value = controlView.GetValue(), FieldID = controlView.FieldId })
                 .ToList();
         }

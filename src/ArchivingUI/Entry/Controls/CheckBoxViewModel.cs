@@ -55,7 +55,7 @@ namespace Valvovo.ArchivingUI.Entry.Controls
             }
 
             FieldTypeYesNoOptions option = value.ToEnum<FieldTypeYesNoOptions>(FieldTypeYesNoOptions.NotSelected);
-            if (option == FieldTypeYesNoOptions.NotSelected)
+            if (option == FieldTypeYesNoOptions.NotSelected && !string.IsNullOrEmpty(value) && value != option.ToString())
             {
                 throw new FormatException("The value is not valid for this field");
             }

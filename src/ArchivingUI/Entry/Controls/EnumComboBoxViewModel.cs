@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Valvovo.ArchivingUI.Common;
-using Valvovo.ArchivingUI.Entry.Base;
 
 #endregion
 
@@ -51,7 +50,7 @@ namespace Valvovo.ArchivingUI.Entry.Controls
 
         protected EnumComboBoxViewModel()
         {
-            this.Items = EnumHelper.GetAllValuesAndDescriptions<TEnum>().AsEnumKeyValue();
+            this.Items = EnumHelper.GetAllValuesAndDescriptions<TEnum>().AsEnumKeyValue<TEnum>();
         }
 
         #endregion

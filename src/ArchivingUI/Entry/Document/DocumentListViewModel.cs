@@ -7,7 +7,7 @@ using Valvovo.ArchivingUI.ModelProxy;
 using Valvovo.ArchivingUI.Provider;
 using Valvovo.Net.Data;
 using Valvovo.Net.Localization;
-using Microsoft.Practices.Unity;
+using Unity;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

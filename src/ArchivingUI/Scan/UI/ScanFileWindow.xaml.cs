@@ -1,7 +1,5 @@
 using Valvovo.ArchivingUI.CustomControl;
 using System;
-using System.Windows;
-using System.Windows.Controls;
 
 namespace Valvovo.ArchivingUI.Scan.UI
 {
@@ -17,6 +15,7 @@ namespace Valvovo.ArchivingUI.Scan.UI
 
         protected override void OnContentRendered(EventArgs e)
         {
+            base.OnContentRendered(e);
             var vm = this.DataContext as ScanFileWindowViewModel;
             if (vm != null)
             {

@@ -132,7 +132,7 @@ namespace Valvovo.ArchivingUI.Scan.UI
             this.FileFormats.Add(new ScanFileFormat()
             {
                 Id = Guid.Empty,
-                Extension=".bmp"
+                Extension="pdf"
             });
             if (this.FileFormats != null && this.FileFormats.Count>0)
             {

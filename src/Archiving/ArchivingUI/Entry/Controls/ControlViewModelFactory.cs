@@ -15,6 +15,7 @@ namespace Valvovo.ArchivingUI.Entry.Controls
                     item = new TextBoxViewModel();
                     break;
 
+                case FieldType.Title:
                 case FieldType.Label:
                     item = new LabelViewModel();
                     break;

@@ -26,7 +26,7 @@ namespace Valvovo.ArchivingUI.Entry.Controls
         public override void SetValue(string defaultValue)
         {
             double result;
-            value = double.TryParse(defaultValue, out result) ? result : (double?)0;
+            Value = double.TryParse(defaultValue, out result) ? result : (double?)0;
         }
     }
 }

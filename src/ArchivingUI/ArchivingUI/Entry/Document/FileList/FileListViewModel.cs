@@ -5,7 +5,7 @@ using System.Linq;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
-using Microsoft.Practices.Unity;
+using Unity;
 using Valvovo.Archiving.Utility;
 using Valvovo.ArchivingUI.Common;
 using Valvovo.ArchivingUI.ModelProxy;
@@ -81,7 +81,7 @@ namespace Valvovo.ArchivingUI.Entry.Document
             Mode = mode;
             this.searchFields = searchFields;
             BrowseFileCommand = new DelegateCommand(OnBrowseFile, OnCanAddFile);
-            ScanCommand = new DelegateCommand(OnScan);
+            ScanCommand = new DelegateCommand(OnScan, OnCanAddFile);
             DeleteFileCommand = new DelegateCommand(OnDeleteFile, OnCanDeleteFile);
             MouseDoubleClickCommand = new DelegateCommand(OnMouseDoubleClick);
             filesRepository = ContainerHelper.Container.Resolve<IFilesRepository>();

@@ -1,0 +1,6 @@
+namespace Valvovo.ArchivingUI.Entry.Controls
+{
+    public class DateComboBoxView : EnumComboBoxView
+    {
+    }
+}
