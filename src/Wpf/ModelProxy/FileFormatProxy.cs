@@ -1,4 +1,3 @@
-using ValvovoLogging.Applications;
 using Valvovo.Archiving.Model;
 using Valvovo.ArchivingUI.Common;
 using Valvovo.ArchivingUI.Properties;

@@ -1,6 +1,5 @@
 using Valvovo.Archiving.Model;
 using Valvovo.ArchivingUI.Common;
-using ValvovoLogging.Applications;
 using System;
 
 namespace Valvovo.ArchivingUI.ModelProxy
