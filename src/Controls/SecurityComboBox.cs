@@ -24,7 +24,7 @@ namespace Valvovo.ArchivingUI.CustomControl
         {
             this.SecurityLevels = EnumHelper.GetAllComboItems<Archiving.Model.Enumerations.SecurityLevel>();
             this.ItemsSource = this.SecurityLevels;
-            this.SelectedValuePath = "Value";
+            this.SelectedValuePath = "Key";
 
             DataTemplate itemTemplate = new DataTemplate();
             itemTemplate.DataType = typeof(ComboItem);
@@ -34,14 +34,14 @@ namespace Valvovo.ArchivingUI.CustomControl
             stackPanelFactory.SetValue(FrameworkElement.HorizontalAlignmentProperty, HorizontalAlignment.Stretch);
 
             FrameworkElementFactory spinnerFactory = new FrameworkElementFactory(typeof(System.Windows.Controls.Image));
-            spinnerFactory.SetBinding(System.Windows.Controls.Image.SourceProperty, new System.Windows.Data.Binding("Image"));
+            spinnerFactory.SetBinding(System.Windows.Controls.Image.SourceProperty, new System.Windows.Data.Binding("Icon"));
             spinnerFactory.SetValue(System.Windows.Controls.Image.StretchProperty, System.Windows.Media.Stretch.None);
             spinnerFactory.SetValue(System.Windows.Controls.Image.HorizontalAlignmentProperty, HorizontalAlignment.Right);
             stackPanelFactory.AppendChild(spinnerFactory);
 
 
             FrameworkElementFactory textFactory = new FrameworkElementFactory(typeof(System.Windows.Controls.TextBlock));
-            textFactory.SetBinding(System.Windows.Controls.TextBlock.TextProperty, new System.Windows.Data.Binding("Description"));
+            textFactory.SetBinding(System.Windows.Controls.TextBlock.TextProperty, new System.Windows.Data.Binding("Value"));
             stackPanelFactory.AppendChild(textFactory);
 
             itemTemplate.VisualTree = stackPanelFactory;
@@ -50,7 +50,7 @@ namespace Valvovo.ArchivingUI.CustomControl
             DataTemplate selectionBoxTemplate = new DataTemplate();
             selectionBoxTemplate.DataType = typeof(ComboItem);
             FrameworkElementFactory spinner2Factory = new FrameworkElementFactory(typeof(System.Windows.Controls.Image));
-            spinner2Factory.SetBinding(System.Windows.Controls.Image.SourceProperty, new System.Windows.Data.Binding("Image"));
+            spinner2Factory.SetBinding(System.Windows.Controls.Image.SourceProperty, new System.Windows.Data.Binding("Icon"));
             spinner2Factory.SetValue(System.Windows.Controls.Image.StretchProperty, System.Windows.Media.Stretch.None);
             selectionBoxTemplate.VisualTree = spinner2Factory;
             this.SelectionBoxTemplate = selectionBoxTemplate;

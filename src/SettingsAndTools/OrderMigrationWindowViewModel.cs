@@ -50,12 +50,12 @@ namespace Valvovo.ArchivingUI.Tools
         {
             var browserDialog = new FolderBrowserDialog()
             {
-                Description = Localizer.GetString("LBL_CHOOSE_FOLDER", null)
+                Description = Localizer.GetString("ChooseMigrationResultExportFolder", null)
             };
 
             if (browserDialog.ShowDialog() == DialogResult.OK)
             {
-                var fileFullPath = string.Format(@"{0}\Skippedᅠorders.log", browserDialog.SelectedPath);
+                var fileFullPath = string.Format(@"{0}\Skipped orders.log", browserDialog.SelectedPath);
 
                 using (var sw = new System.IO.StreamWriter(fileFullPath))
                 {
@@ -74,7 +74,7 @@ namespace Valvovo.ArchivingUI.Tools
                     }
                 }
 
-                System.Diagnostics.Process.Start(fileFullPath);
+                System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(fileFullPath) { UseShellExecute = true });
             }
         }
 
@@ -89,7 +89,7 @@ namespace Valvovo.ArchivingUI.Tools
             {
                 new OrderMigrator.MigrationResult(null)
                 {
-                    Message = Localizer.GetString("LOG_MIGRATION_IN_PROGRESS", null)
+                    Message = Localizer.GetString("OperationInProgressPleaseWait", null)
                 }
             };
 
@@ -100,6 +100,14 @@ namespace Valvovo.ArchivingUI.Tools
         {
             this.IsMigrationInProgress = false;
 
+            if (e.Error != null)
+            {
+                migrationResultList = new List<OrderMigrator.MigrationResult>
+                {
+                    new OrderMigrator.MigrationResult(false) { Message = "DocumentMigrationFailed" }
+                };
+            }
+
             foreach (var result in migrationResultList)
             {
                 result.Message = string.Format(Localizer.GetString(result.Message, null), result.Path);
@@ -109,7 +117,7 @@ namespace Valvovo.ArchivingUI.Tools
             {
                 migrationResultList.Add(new OrderMigrator.MigrationResult(true)
                 {
-                    Message = Localizer.GetString("LOG_NO_FILES", null)
+                    Message = Localizer.GetString("NoDocumentNeedToBeMigrated", null)
                 });
             }
 
@@ -155,7 +163,7 @@ namespace Valvovo.ArchivingUI.Tools
         public bool IsMigrationInProgress
         {
             get { return isMigrationInProgress; }
-            set { this.SetProperty(ref isMigrationInProgress, value, () => this.IsMigrationInProgress); }
+            set { this.SetProperty(ref isMigrationInProgress, value); }
         }
 
 
@@ -167,7 +175,7 @@ namespace Valvovo.ArchivingUI.Tools
             }
             set
             {
-                this.SetProperty(ref migrationResults, value, () => this.MigrationResults);
+                this.SetProperty(ref migrationResults, value);
                 this.ExportCommand.RaiseCanExecuteChanged();
             }
         }

@@ -118,7 +118,7 @@ namespace Valvovo.ArchivingUI.Card {
         private void OnSearchForItem(SearchForItemEventArgs obj) {
             if (obj == null) return;
             if (Navigator.ItemSearch(obj) == false) {
-                if (obj.State == CardSearchState.First
+                if (obj.State == CardSearchState.New
                     || ((obj.State == CardSearchState.Next || obj.State == CardSearchState.Previous)
                         && (Navigator.CashedSearchResults == null || Navigator.CashedSearchResults.Count == 0))) {
                     WarningMessageRequested(Localizer.GetString(SystemMessage.MSG_CDMASTER_NOT_FOUND));

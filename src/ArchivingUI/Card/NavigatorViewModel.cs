@@ -340,7 +340,7 @@ namespace Valvovo.ArchivingUI.Card
                             {
                                 CashedSearchResults = Items.Where(item => !string.IsNullOrEmpty(item.Name) && item.Name.Contains(args.Value)).ToList();
                             }
-                            else if (args.SearchOperator == CardSearchOperator.Equals)
+                            else if (args.SearchOperator == CardSearchOperator.Equal)
                             {
                                 CashedSearchResults = Items.Where(item => !string.IsNullOrEmpty(item.Name) && item.Name == args.Value).ToList();
                             }
@@ -350,7 +350,7 @@ namespace Valvovo.ArchivingUI.Card
                             {
                                 CashedSearchResults = Items.Where(item => !string.IsNullOrEmpty(item.LatinName) && item.LatinName.Contains(args.Value)).ToList();
                             }
-                            else if (args.SearchOperator == CardSearchOperator.Equals)
+                            else if (args.SearchOperator == CardSearchOperator.Equal)
                             {
                                 CashedSearchResults = Items.Where(item => !string.IsNullOrEmpty(item.LatinName) && item.LatinName == args.Value).ToList();
                             }
@@ -363,7 +363,7 @@ namespace Valvovo.ArchivingUI.Card
                     } 
                 }
             }
-            else if (CashedSearchResults != null || CashedSearchResults.Count > 1)
+            else if (CashedSearchResults != null && CashedSearchResults.Count > 1)
             {
                 // была нажата кнопка Дальше
                 if (args.State == CardSearchState.Next && searchResultIndex < CashedSearchResults.Count - 1)

@@ -47,7 +47,7 @@ namespace Valvovo.ArchivingUI.Administration.ComboValue
                         && c.ID != comboValue.ID);
             if (cv != null)
             {
-                ErrorMessageRequested(Localizer.GetString("ModelExceptionMessages.AddViewModel_DisplayNameExceptionText"));
+                ErrorMessageRequested(Localizer.GetString("UniqueComboValueDisplayTextIndexErrorMessage"));
                 return false;
             }
             else
@@ -56,7 +56,7 @@ namespace Valvovo.ArchivingUI.Administration.ComboValue
                         && c.ID != comboValue.ID) == null;
 
                 if (!isAccepted)
-                    ErrorMessageRequested(Localizer.GetString("ModelExceptionMessages.AddViewModel_LatinDisplayNameExceptionText"));
+                    ErrorMessageRequested(Localizer.GetString("UniqueComboValueLatinDisplayTextIndexErrorMessage"));
 
                 return isAccepted;
             }

@@ -4,15 +4,10 @@ using Valvovo.Archiving.Model;
 using Valvovo.Archiving.Model.Enumerations;
 using Valvovo.Archiving.Repository.IRepository;
 using Valvovo.Archiving.Telerik;
-using Valvovo.ArchivingUI.Administration.Organization;
-using Valvovo.ArchivingUI.Administration.OrganizationGroups;
-using Valvovo.ArchivingUI.VALVOVOServices;
 using Valvovo.ArchivingUI.Common;
 using Valvovo.ArchivingUI.Entry.Controls;
 using Valvovo.ArchivingUI.ExceptionHandling;
 using Valvovo.ArchivingUI.ModelProxy;
-using Valvovo.ArchivingUI.Services;
-using Valvovo.ArchivingUI.Themes.Base;
 using Valvovo.Net.Communication;
 using Valvovo.Net.Communication.Common;
 using Valvovo.Net.Localization;
@@ -20,7 +15,6 @@ using WCFService;
 using Valvovo.ArchivingUI.Common.Errors;
 using System.Collections.Generic;
 using System.Linq;
-using Valvovo.ArchivingUI.Administration.IndexingFields.AssignUsers;
 
 namespace Valvovo.ArchivingUI.Administration.IndexingFields
 {
@@ -249,7 +243,7 @@ namespace Valvovo.ArchivingUI.Administration.IndexingFields
             {
                 this.isUniqueChangedToTrue = true;
             }
-            else
+            else if (e.PropertyName == "IsUnique")
             {
                 this.isUniqueChangedToTrue = false;
             }

@@ -1,7 +1,5 @@
 using Valvovo.Archiving.Model;
 using Valvovo.Archiving.Repository.IRepository;
-using Valvovo.ArchivingUI.Administration.Organization;
-using Valvovo.ArchivingUI.Administration.OrganizationGroups;
 using Valvovo.ArchivingUI.Common;
 using Valvovo.ArchivingUI.ModelProxy;
 using WCFService;

@@ -149,7 +149,7 @@ namespace Valvovo.ArchivingUI.Administration.IndexingFields
             {
                 if (fieldValueRepository.IsUsedField(SelectedField.ID))
                 {
-                    ErrorMessageRequested(Net.Localization.Localizer.GetString("IsUsedIndexingFieldMessage", (string)null), null, "", Net.Localization.Localizer.GetString("Warning", (string)null));
+                    ErrorMessageRequested(Net.Localization.Localizer.GetString("FieldIsUsedBySomeDocument", (string)null), null, "", Net.Localization.Localizer.GetString("WarnningCaption", (string)null));
                     return;
                 }
 
@@ -160,7 +160,7 @@ namespace Valvovo.ArchivingUI.Administration.IndexingFields
             }
             catch (Exception)
             {
-                ErrorMessageRequested(Net.Localization.Localizer.GetString("ApplicationErrMessage", (string)null),null,"","");
+                ErrorMessageRequested(Net.Localization.Localizer.GetString("ErrorOccuredWhileDeleting", (string)null),null,"","");
                 throw;
                 
             }

@@ -1,5 +1,5 @@
 using Valvovo.ArchivingUI.Common;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace Valvovo.ArchivingUI.Administration.IndexingFields
 {
@@ -9,6 +9,7 @@ namespace Valvovo.ArchivingUI.Administration.IndexingFields
         {
             IndexingFieldsListViewModel = ContainerHelper.Container.Resolve<IndexingFieldsListViewModel>();
             IndexingFieldsListViewModel.CloseRequested += OnClose;
+            IndexingFieldsListViewModel.LoadIndexingFields();
         }
 
         #region Properties

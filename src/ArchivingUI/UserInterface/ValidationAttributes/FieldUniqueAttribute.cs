@@ -1,7 +1,7 @@
 using Valvovo.Archiving.Utility;
 using Valvovo.ArchivingUI.Common;
 using Valvovo.ArchivingUI.Entry.Controls;
-using Microsoft.Practices.Unity;
+using Unity;
 using System;
 using System.ComponentModel.DataAnnotations;
 

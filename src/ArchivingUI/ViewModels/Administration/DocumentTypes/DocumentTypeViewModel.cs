@@ -6,12 +6,11 @@ using System.Data;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Input;
-using Microsoft.Practices.Unity;
+using Unity;
 using Valvovo.Archiving.Model;
 using Valvovo.Archiving.Model.Enumerations;
 using Valvovo.Archiving.Repository.IRepository;
 using Valvovo.Archiving.Utility;
-using Valvovo.ArchivingUI.Administration.DocumentTypes.Interfaces;
 using Valvovo.ArchivingUI.Card;
 using Valvovo.ArchivingUI.Common;
 using Valvovo.ArchivingUI.ModelProxy;
@@ -167,13 +166,13 @@ namespace Valvovo.ArchivingUI.Administration.DocumentTypes
         {
             if (DocumentTypesRepository.IsUsedName(DocumentType.ID, DocumentType.Name))
             {
-                ErrorMessageRequested(Localizer.GetString("SameDocTypeName"), null, "", "");
+                ErrorMessageRequested(Localizer.GetString("UniqueDocumentTypeNameIndexErrorMessage"), null, "", "");
 
                 return true;
             }
             else if (DocumentTypesRepository.IsUsedLatinName(DocumentType.ID, DocumentType.LatinName))
             {
-                ErrorMessageRequested(Localizer.GetString("SameDocTypeLatinName"), null, "", "");
+                ErrorMessageRequested(Localizer.GetString("UniqueDocumentTypeLatinNameIndexErrorMessage"), null, "", "");
 
                 return true;
             }
@@ -197,7 +196,7 @@ namespace Valvovo.ArchivingUI.Administration.DocumentTypes
             }
             else
             { 
-                ErrorMessageRequested(Localizer.GetString("SameDocTypeExtensions") + Environment.NewLine + String.Join(", ", duplicatedExtensions), null, "", "");
+                ErrorMessageRequested(Localizer.GetString("RepeatedFormats") + Environment.NewLine + String.Join(", ", duplicatedExtensions), null, "", "");
 
                 return false;
             }
@@ -674,7 +673,7 @@ namespace Valvovo.ArchivingUI.Administration.DocumentTypes
                 {
                     if (!SqlExceptionHandler.TryHandleUniqueConstraintException(exp, this))
                     {
-                        ErrorMessageRequested(Localizer.GetString("CouldNotInsert", null) + "\n" + exp.Message, null, "", "");
+                        ErrorMessageRequested(Localizer.GetString("ErrorOccuredWhileSavingToDB", null) + "\n" + exp.Message, null, "", "");
                     }
                 }
             }
@@ -728,7 +727,7 @@ namespace Valvovo.ArchivingUI.Administration.DocumentTypes
                 }
                 catch (Exception)
                 {
-                    ErrorMessageRequested(Localizer.GetString("DocumetTypeDeleteError", null), null, "", "");
+                    ErrorMessageRequested(Localizer.GetString("ErrorOccuredWhileDeleting", null), null, "", "");
                     return false;
                 }
             }
@@ -752,22 +751,22 @@ namespace Valvovo.ArchivingUI.Administration.DocumentTypes
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool CheckAddSecurity()
         {
-            return SecurityProvider.GetPermission(Configuration.DocumentTypeCardType, 0, DocumentType.Security, Guid.Empty);
+            return SecurityProvider.GetPermission(Valvovo.Archiving.Common.Configuration.DocumentTypeCardType, 0, DocumentType.Security, Guid.Empty);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool CheckEditSecurity()
         {
-            return SecurityProvider.GetPermission(Configuration.DocumentTypeCardType, 2, DocumentTypesRepository.GetSecurityLevel(DocumentType.ID), Guid.Empty);
+            return SecurityProvider.GetPermission(Valvovo.Archiving.Common.Configuration.DocumentTypeCardType, 2, DocumentTypesRepository.GetSecurityLevel(DocumentType.ID), Guid.Empty);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool CheckDeleteSecurity()
         {
-            return SecurityProvider.GetPermission(Configuration.DocumentTypeCardType, 3, DocumentTypesRepository.GetSecurityLevel(DocumentType.ID), Guid.Empty);
+            return SecurityProvider.GetPermission(Valvovo.Archiving.Common.Configuration.DocumentTypeCardType, 3, DocumentTypesRepository.GetSecurityLevel(DocumentType.ID), Guid.Empty);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool CheckViewSecurity()
         {
-            return SecurityProvider.GetPermission(Configuration.DocumentTypeCardType, 1, DocumentTypesRepository.GetSecurityLevel(DocumentType.ID), Guid.Empty);
+            return SecurityProvider.GetPermission(Valvovo.Archiving.Common.Configuration.DocumentTypeCardType, 1, DocumentTypesRepository.GetSecurityLevel(DocumentType.ID), Guid.Empty);
         }
         #endregion
 
