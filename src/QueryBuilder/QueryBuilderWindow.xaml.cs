@@ -5,10 +5,6 @@ using Valvovo.ArchivingUI.CustomControl;
 using Valvovo.ArchivingUI.Common;
 using System.Windows.Interactivity;
 using System.ComponentModel;
-using Valvovo.ArchivingUI.Common.Behavior;
-using Valvovo.ArchivingUI.Registry;
-using Common.Logging;
-using Valvovo.ArchivingUI.Search.UiQueryBuilder.ViewModels;
 using Valvovo.Net.Localization;
 
 namespace Valvovo.ArchivingUI.Search.UiQueryBuilder

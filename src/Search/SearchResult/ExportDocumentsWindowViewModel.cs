@@ -38,7 +38,7 @@ namespace Valvovo.ArchivingUI.Search.SearchResult
         private void OnBrowseFolder()
         {
             var folderBrowserDialog = new FolderBrowserDialog();
-            folderBrowserDialog.Description = Localizer.GetString("Folder", null);
+            folderBrowserDialog.Description = Localizer.GetString("ChooseExportFolder", null);
             DialogResult result = folderBrowserDialog.ShowDialog();
             if (result == DialogResult.OK)
             {
@@ -128,7 +128,7 @@ namespace Valvovo.ArchivingUI.Search.SearchResult
             }
             else
             {
-                this.ErrorMessageRequested(Localizer.GetString("OutputFolderMustBeExisting", null), null, "", "");
+                this.ErrorMessageRequested(Localizer.GetString("FolderNotFound", null), null, "", "");
             }
         }
 
@@ -154,7 +154,7 @@ namespace Valvovo.ArchivingUI.Search.SearchResult
                 this.IsExporting = false;
             }
 
-            Process.Start(this.FolderPath);
+            Process.Start(new ProcessStartInfo(this.FolderPath) { UseShellExecute = true });
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -168,10 +168,13 @@ namespace Valvovo.ArchivingUI.Search.SearchResult
         {
             if (!this.dontAskAgainOnFileExists)
             {
+                System.Windows.Application.Current.Dispatcher.Invoke(new Action(() =>
+                {
                 var viewModel = new FileExistsOptionsWindowViewModel(args.FileName);
                 WindowManager.ShowDialog(viewModel);
                 this.fileExistsAction = viewModel.Action;
                 this.dontAskAgainOnFileExists = viewModel.DontAskAgain;
+                }));
             }
 
             args.Action = this.fileExistsAction;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Valvovo.ArchivingUI.Search.UiQueryBuilder.ExpressionModel;
 using Valvovo.ArchivingUI.Search.UiQueryBuilder.UiSearchField;
 using System.Windows;
 using Valvovo.Archiving.Repository.IRepository;

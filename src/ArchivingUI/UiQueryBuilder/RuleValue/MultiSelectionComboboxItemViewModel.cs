@@ -33,7 +33,7 @@ namespace Valvovo.ArchivingUI.Search.UiQueryBuilder.RuleValue
         public Guid Id
         {
             get => id;
-            set => SetProperty(ref id, value, nameof(Id));
+            set => SetProperty(ref id, value, false, nameof(Id));
         }
 
         /// <summary>
@@ -45,7 +45,7 @@ namespace Valvovo.ArchivingUI.Search.UiQueryBuilder.RuleValue
         public string DisplayText
         {
             get => displayText;
-            set => SetProperty(ref displayText, value, nameof(DisplayText));
+            set => SetProperty(ref displayText, value, false, nameof(DisplayText));
         }
 
         /// <summary>
@@ -57,7 +57,7 @@ namespace Valvovo.ArchivingUI.Search.UiQueryBuilder.RuleValue
         public bool IsSelected
         {
             get => isSelected;
-            set => SetProperty(ref isSelected, value, nameof(IsSelected));
+            set => SetProperty(ref isSelected, value, false, nameof(IsSelected));
         }
 
         /// <summary>

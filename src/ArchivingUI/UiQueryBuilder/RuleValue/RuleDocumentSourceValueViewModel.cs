@@ -116,13 +116,13 @@ namespace Valvovo.ArchivingUI.Search.UiQueryBuilder.RuleValue
         public ObservableCollection<MultiSelectionComboboxItemViewModel> Items
         {
             get => items;
-            set => SetProperty(ref items, value, nameof(Items));
+            set => SetProperty(ref items, value, false, nameof(Items));
         }
 
         public SelectAllMultiSelectionComboboxItemViewModel SelectAllItem
         {
             get => selectAllItem;
-            set => SetProperty(ref selectAllItem, value, nameof(SelectAllItem));
+            set => SetProperty(ref selectAllItem, value, false, nameof(SelectAllItem));
         }
 
         public override string GetValue()

@@ -22,7 +22,7 @@ namespace Valvovo.ArchivingUI.Search.UiQueryBuilder.RuleValue
                     value = (nullableIsSelected == null ? false : !nullableIsSelected);
                 }
 
-                SetProperty(ref nullableIsSelected, value, nameof(NullableIsSelected));
+                SetProperty(ref nullableIsSelected, value, false, nameof(NullableIsSelected));
             }
         }
 

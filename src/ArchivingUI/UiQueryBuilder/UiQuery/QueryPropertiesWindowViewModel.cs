@@ -37,7 +37,7 @@ namespace Valvovo.ArchivingUI.Search.UiQueryBuilder.UiQuery
         public QueryProxy Query
         {
             get => query;
-            set => SetProperty(ref query, value, nameof(Query));
+            set => SetProperty(ref query, value, false, nameof(Query));
         }
 
         #region Commands
@@ -80,14 +80,14 @@ namespace Valvovo.ArchivingUI.Search.UiQueryBuilder.UiQuery
 
             if (!Query.IsValid())
             {
-                FocusResetRequested?.Invoke();
+                FocusResetRequested();
                 return;
             }
 
             if (queryRepository.IsUsedName(Query.ID, Query.Name))
             {
-                ErrorMessageRequested(Localizer.GetString("DuplicateEntryErrorMessage"));
-                FocusResetRequested?.Invoke();
+                ErrorMessageRequested(Localizer.GetString("UniqueQueryNameIndexErrorMessage"));
+                FocusResetRequested();
                 return;
             }
 

@@ -14,7 +14,7 @@ using Valvovo.ArchivingUI.Search.UiQueryBuilder.UiSearchField;
 using Valvovo.Net.Localization;
 using System.Collections.ObjectModel;
 using Valvovo.ArchivingUI.Provider;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace Valvovo.ArchivingUI.Search.UiQueryBuilder
 {
@@ -36,13 +36,13 @@ namespace Valvovo.ArchivingUI.Search.UiQueryBuilder
         public QueryBuilderWindowViewModel()
         {
             // let the repository to fill card infos and cache it for other binding to use                                      
-            ContainerHelper.Container.Resolve<IDocumentTypesRepository>();
+            var documentTypesRepository = ContainerHelper.Container.Resolve<IDocumentTypesRepository>();
 
             // let the repository to fill card infos and cache it for other binding to use                                      
-            ContainerHelper.Container.Resolve<IFieldsRepository>();
+            var fieldsRepository = ContainerHelper.Container.Resolve<IFieldsRepository>();
 
             // let the repository to fill card infos and cache it for other binding to use                                      
-            ContainerHelper.Container.Resolve<IDocumentSourceRepository>();
+            var documentSourceRepository = ContainerHelper.Container.Resolve<IDocumentSourceRepository>();
 
             queryRepository = ContainerHelper.Container.Resolve<IQueryRepository>();
 
@@ -56,6 +56,10 @@ namespace Valvovo.ArchivingUI.Search.UiQueryBuilder
 
             operators = new ObservableCollection<KeyValuePair<Archiving.Search.Structure.Operator, string>>(
                 EnumHelper.GetAllValuesAndDescriptions<Archiving.Search.Structure.Operator>().AsEnumKeyValue<Archiving.Search.Structure.Operator>());
+
+            AddDocumentPropertiesSearchFields(documentSourceRepository, documentTypesRepository);
+            AddIndexingFields(fieldsRepository);
+            AddDocumentSourceEntity(documentSourceRepository);
 
             CreateNewQueryViewModel();
         }

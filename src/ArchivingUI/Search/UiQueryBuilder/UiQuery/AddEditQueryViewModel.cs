@@ -148,7 +148,7 @@ namespace Valvovo.ArchivingUI.Search.UiQueryBuilder.UiQuery
                 }
                 catch (Exception)
                 {
-                    ErrorMessageRequested($"{Localizer.GetString("UnknownException")}");
+                    ErrorMessageRequested($"{Localizer.GetString("ErrorOccuredWhileDeleting")}");
                     throw;
                 }
             }
@@ -185,7 +185,7 @@ namespace Valvovo.ArchivingUI.Search.UiQueryBuilder.UiQuery
         {
             if (!this.RulesViewModel.Rules.Any())
             {
-                this.ErrorMessageRequested(Localizer.GetString("SearchForm_ChooseAtLeastOneRule", null), null, "", "");
+                this.ErrorMessageRequested(Localizer.GetString("RulesCanNotBeEmpty", null), null, "", "");
                 return;
             }
             
@@ -197,7 +197,7 @@ namespace Valvovo.ArchivingUI.Search.UiQueryBuilder.UiQuery
 
             if (conflictingQueryNames != null)
             {
-                this.WarningYesNoMessageRequested(string.Format(Localizer.GetString("SearchForm_SaveAndOverWriteQueriesUsed", (string)null), (object)conflictingQueryNames), delegate (MessageBoxResult result)
+                this.WarningYesNoMessageRequested(string.Format(Localizer.GetString("QueryExistDoUWantContinue", (string)null), (object)conflictingQueryNames), delegate (MessageBoxResult result)
                 {
                     if (result != MessageBoxResult.Yes)
                     {
@@ -216,7 +216,7 @@ namespace Valvovo.ArchivingUI.Search.UiQueryBuilder.UiQuery
             Query modalQuery = (Valvovo.Archiving.Model.Query)ObjectCopier.Copy(this.Query.Query);
             QueryPropertiesWindowViewModel vm1 = new QueryPropertiesWindowViewModel(modalQuery, queryRepository);
             WindowManager.ShowDialog(vm1, IntPtr.Zero);
-            if (vm1.ReturnMode == QueryPropertiesWindowViewModel.Mode.Cancel)
+            if (vm1.ReturnMode == ReturnMode.Cancel)
             {
                 return;
             }
@@ -247,7 +247,7 @@ namespace Valvovo.ArchivingUI.Search.UiQueryBuilder.UiQuery
                 }
                 else
                 {
-                    this.ErrorMessageRequested($"{Localizer.GetString("UnknownException")}");
+                    this.ErrorMessageRequested($"{Localizer.GetString("ErrorOccuredWhileSavingToDB")}");
                 }
             }
         }

@@ -6,8 +6,6 @@ using Valvovo.Archiving.Search.Structure.DocumentSource;
 using Valvovo.Archiving.Search.Structure.DocumentType;
 using Valvovo.Net.Localization;
 using Valvovo.Archiving.General.IRepository;
-using Valvovo.ArchivingUI.Search.UiQueryBuilder.RuleValue.ValueTemplates;
-using Valvovo.ArchivingUI.Search.UiQueryBuilder.RuleValue.ValueTemplates.BugfixTemplates;
 using Valvovo.Archiving.DocumentTypePrint;
 
 namespace Valvovo.ArchivingUI.Search.UiQueryBuilder.UiSearchField

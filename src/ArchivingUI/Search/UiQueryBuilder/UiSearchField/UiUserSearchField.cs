@@ -2,7 +2,6 @@ using Valvovo.Archiving.DocumentSource.Repository;
 using Valvovo.Archiving.Search.Structure;
 using Valvovo.ArchivingUI.ExceptionHandling;
 using Valvovo.ArchivingUI.ModelProxy;
-using Valvovo.ArchivingUI.Resources;
 using Valvovo.ArchivingUI.Search.UiQueryBuilder.RuleValue;
 using Valvovo.Net.Localization;
 using System;

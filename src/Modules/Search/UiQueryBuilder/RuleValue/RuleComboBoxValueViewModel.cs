@@ -29,7 +29,7 @@ namespace Valvovo.ArchivingUI.Search.UiQueryBuilder.RuleValue
         public TKey SelectedValue
         {
             get { return selectedValue; }
-            set { SetProperty(ref selectedValue, value, true, "Value"); }
+            set { SetProperty(ref selectedValue, value, true, "SelectedValue"); }
         }
 
         public override string GetValue()

@@ -35,8 +35,8 @@ namespace Valvovo.ArchivingUI.Search.SearchResult {
                         ShowColumnHeaders = true,
                         ShowGroupFooters = true
                     });
-                    System.Diagnostics.Process.Start(sfd.FileName);
                 }
+                System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(sfd.FileName) { UseShellExecute = true });
             }
         }
     }

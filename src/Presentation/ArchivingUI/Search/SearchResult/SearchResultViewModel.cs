@@ -14,7 +14,7 @@ using Valvovo.ArchivingUI.Entry.Helper;
 using Valvovo.ArchivingUI.ModelProxy;
 using Valvovo.ArchivingUI.Provider;
 using Valvovo.Net.Localization;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace Valvovo.ArchivingUI.Search.SearchResult {
     public class SearchResultViewModel : BindableBase {
@@ -89,7 +89,7 @@ namespace Valvovo.ArchivingUI.Search.SearchResult {
         private ReturnMode ShowDocumentWindow(DocumentWindowInfo docInfo) {
             var dlg = new DocumentWindowViewModel(docInfo);
             if(dlg.Document.Document == null) {
-                ErrorMessageRequested(Localizer.GetString("DocumentDoesNotExist", null), null, "", "");
+                ErrorMessageRequested(Localizer.GetString("DocumentNotFound", null), null, "", "");
                 return ReturnMode.Cancel;
             }
 
@@ -99,7 +99,7 @@ namespace Valvovo.ArchivingUI.Search.SearchResult {
 
         private void OnBrowseDocument() {
             if(!CheckViewSecurity()) {
-                ErrorMessageRequested(Localizer.GetString("SecurityViewingDocumentOperationDenied", null), null, "", "");
+                ErrorMessageRequested(Localizer.GetString("NoPermission", null), null, "", "");
                 return;
             }
             if(SelectedDocument != null) {

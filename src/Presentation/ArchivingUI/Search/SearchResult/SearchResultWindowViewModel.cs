@@ -1,10 +1,7 @@
 using Valvovo.ArchivingUI.Common;
 using Valvovo.ArchivingUI.Entry.Document;
-using Valvovo.ArchivingUI.Entry.Group;
 using Valvovo.Archiving.Search.Structure;
-using Microsoft.Practices.Unity;
 using Valvovo.Archiving.Services.IService;
-using Valvovo.ArchivingUI.Entry.GroupType;
 using Valvovo.Archiving.Model;
 using Valvovo.Archiving.Model.Exceptions;
 using Valvovo.ArchivingUI.Entry;

@@ -11,8 +11,6 @@ using Valvovo.Archiving.Language.Repository;
 using Valvovo.Archiving.Core.ClientService;
 using Valvovo.ArchivingUI.Search.UiQueryBuilder.UiSearchField;
 using Valvovo.ArchivingUI.Search.UiQueryBuilder.UiSearchField.UiDocumentSourceEntity;
-using Valvovo.ArchivingUI.Search.UiQueryBuilder.UiCommandRunner;
-using Valvovo.ArchivingUI.Search.UiQueryBuilder.UiCommandRunner.CommandRunner;
 using System.Runtime.CompilerServices;
 using Valvovo.ArchivingUI.Common;
 using Valvovo.Net.Localization;

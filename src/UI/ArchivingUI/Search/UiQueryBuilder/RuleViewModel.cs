@@ -6,7 +6,6 @@ using Valvovo.Archiving.Packing.Data.Extension;
 using Valvovo.Archiving.Search.Structure;
 using Valvovo.Archiving.SeriAmadTypes.Constants;
 using Valvovo.ArchivingUI.Common;
-using Valvovo.ArchivingUI.Search.UiQueryBuilder.Converters;
 using Valvovo.ArchivingUI.Search.UiQueryBuilder.UiSearchField;
 using Valvovo.ArchivingUI.Search.UiQueryBuilder.UiSearchField.UiDocumentSourceEntity;
 using Valvovo.ConsoleApplication.SearchablePropertyList;

@@ -7,7 +7,6 @@ using Valvovo.Archiving.Search.Structure;
 using Valvovo.ArchivingUI.Common;
 using Valvovo.ArchivingUI.Search.UiQueryBuilder.UiSearchField;
 using Valvovo.ArchivingUI.Search.UiQueryBuilder;
-using Telerik.Windows.Controls.GridView;
 
 namespace Valvovo.ArchivingUI.Search.UiQueryBuilder
 {
@@ -163,23 +162,28 @@ namespace Valvovo.ArchivingUI.Search.UiQueryBuilder
         private void AddRule(RuleViewModel rule)
         {
             rule.PropertyChanged += RulePropertyChanged;
-            rule.SelectedValue.PropertyChanged += RulePropertyValueChanged;
+            if (rule.SelectedValue != null)
+                rule.SelectedValue.PropertyChanged += RulePropertyValueChanged;
 
             Rules.Add(rule);
         }
         
         private void RulePropertyChanged(object sender, PropertyChangedEventArgs args)
         {
+            var rule = (RuleViewModel)sender;
+            if (args.PropertyName == nameof(RuleViewModel.SelectedValue) && rule.SelectedValue != null)
+                rule.SelectedValue.PropertyChanged += RulePropertyValueChanged;
+
             if (IsDirty)
             {
                 return;
             }
 
-            if (args.PropertyName == nameof(RuleViewModel.SearchField) ||
-                args.PropertyName == nameof(RuleViewModel.SearchFields) ||
-                args.PropertyName == nameof(RuleViewModel.SearchOperators) ||
-                args.PropertyName == nameof(RuleViewModel.LogicalOperators) ||
-                args.PropertyName == nameof(RuleViewModel.SearchSources))
+            if (args.PropertyName == nameof(RuleViewModel.SelectedSearchField) ||
+                args.PropertyName == nameof(RuleViewModel.SelectedSearchSource) ||
+                args.PropertyName == nameof(RuleViewModel.SelectedOperator) ||
+                args.PropertyName == nameof(RuleViewModel.SelectedLogicalOperator) ||
+                args.PropertyName == nameof(RuleViewModel.SelectedValue))
             {
                 IsDirty = true;
             }

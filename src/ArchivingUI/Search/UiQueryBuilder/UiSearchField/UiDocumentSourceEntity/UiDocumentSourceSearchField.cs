@@ -3,16 +3,26 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using Valvovo.Archiving.DocumentSource.Model;
+using Valvovo.Archiving.DocumentSource.Repository;
 using Valvovo.Archiving.Search.Structure;
 using Valvovo.ArchivingUI.ModelProxy;
 using Valvovo.ArchivingUI.Search.UiQueryBuilder.RuleValue;
 using Valvovo.ArchivingUI.Provider;
+using Valvovo.Net.Localization;
 
 namespace Valvovo.ArchivingUI.Search.UiQueryBuilder.UiSearchField.UiDocumentSourceEntity
 {
     public class UiDocumentSourceSearchField : UiDocumentSourceEntitySearchField
     {
         private readonly ICardsInfoProvider carsInfoProvider;
+
+        public UiDocumentSourceSearchField(IDocumentSourceRepository documentSourceRepository, ICardsInfoProvider carsInfoProvider)
+            : base(new DocumentPropertySearchField("DocumentSource") { DataType = DataType.Source, SearchType = SearchType.Document }, documentSourceRepository, Operator.None)
+        {
+            this.carsInfoProvider = carsInfoProvider;
+            DisplayText = Localizer.GetString("DocumentSource");
+        }
+
         public override System.Collections.ObjectModel.ObservableCollection<KeyValuePair<Operator, string>> SelectOperators
             (System.Collections.ObjectModel.ObservableCollection<KeyValuePair<Operator, string>> operators)
         {

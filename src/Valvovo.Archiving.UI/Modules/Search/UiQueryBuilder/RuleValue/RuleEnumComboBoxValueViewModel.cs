@@ -11,7 +11,7 @@ namespace Valvovo.ArchivingUI.Search.UiQueryBuilder.RuleValue
 
         protected RuleEnumComboBoxValueViewModel()
         {
-            Items = Mapper.AsEnumKeyValue(EnumHelper.GetAllValuesAndDescriptions<TEnum>());
+            Items = Mapper.AsEnumKeyValue<TEnum>(EnumHelper.GetAllValuesAndDescriptions<TEnum>());
         }
 
         public IEnumerable<KeyValuePair<TEnum, string>> Items

@@ -23,7 +23,7 @@ namespace Valvovo.ArchivingUI.Search.UiQueryBuilder.RuleValue
         public override void SetValue(string defaultValue)
         {
             double val;
-            value = double.TryParse(defaultValue, out val) ? val : 0;
+            Value = double.TryParse(defaultValue, out val) ? val : 0;
         }
     }
 }

@@ -1,0 +1,22 @@
+using System.Collections.Generic;
+using Valvovo.Archiving.DocumentSource.Model;
+using Valvovo.Archiving.DocumentSource.Repository;
+using Valvovo.Archiving.Search.Structure;
+using Valvovo.Net.Localization;
+
+namespace Valvovo.ArchivingUI.Search.UiQueryBuilder.UiSearchField.UiDocumentSourceEntity
+{
+    public class UiDocumentSourceAccountSearchField : UiDocumentSourceEntitySearchField
+    {
+        public UiDocumentSourceAccountSearchField(IDocumentSourceRepository documentSourceRepository)
+            : base(new DocumentSourceFieldSearchField(new List<DocumentSourceFieldSource> { new DocumentSourceFieldSource(SearchField.SourceIndex, SearchField.SourceEntityCode, "Account") }) { DataType = DataType.Entity, SearchType = SearchType.Structure }, documentSourceRepository)
+        {
+            DisplayText = Localizer.GetString("Account");
+        }
+
+        public override IEnumerable<DocumentSourceEntity> GetEntites()
+        {
+            return DocumentSourceRepository.GetAccounts(AccountingEntityType.Account, DirectionSide.None);
+        }
+    }
+}
