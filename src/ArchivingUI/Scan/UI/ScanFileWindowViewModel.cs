@@ -51,7 +51,6 @@ namespace Valvovo.ArchivingUI.Scan.UI
             this.ScanSettings.FileName = Localizer.GetString("ScanedFile");
             LoadScanners();
             ScanCommand = new DelegateCommand(OnScanCommand);
-            CloseCommand = new DelegateCommand<CancelEventArgs>(OnClose);
 
            
         }
