@@ -136,7 +136,8 @@ namespace Valvovo.ArchivingUI.Entry.Document
                 ControlsViewModel.Add(control);
 
                 control.ValidationEnabled = false;
-                control.SetValue(field.DefaultValue);
+                if (field.Type != FieldType.Title)
+                    control.SetValue(field.DefaultValue);
                 control.ValidationEnabled = true;
                 control.PropertyChanged += OnFieldValueChanged;
             }
