@@ -2,16 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
-using System.Linq;
-using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 
 namespace Valvovo.ArchivingUI.Common
 {
-    using Valvovo.Archiving;
     using Valvovo.Archiving.FileManager;
-    using Valvovo.Archiving.Model;
     using Valvovo.Archiving.Utility;
     using Valvovo.Net.Interop;
     using Valvovo.Net.Localization;

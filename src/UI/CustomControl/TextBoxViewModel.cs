@@ -1,4 +1,3 @@
-using System.ComponentModel.DataAnnotations;
 using Valvovo.ArchivingUI.Properties;
 using Valvovo.ArchivingUI.ValidationAttributes;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Drawing.Imaging;
 using Valvovo.ArchivingUI.Common;
 using Valvovo.Net.Localization;
 using Saraff.Twain;

@@ -5,7 +5,6 @@ using Valvovo.Archiving.Model;
 using Valvovo.Archiving.Model.Enumerations;
 using Valvovo.Archiving.Repository.IRepository;
 using Valvovo.ArchivingUI.Common;
-using Valvovo.ArchivingUI.Entry.Controls;
 using Valvovo.ArchivingUI.Entry.DocumentType;
 using Unity;
 

@@ -2,9 +2,7 @@
 
 using Valvovo.Archiving.Model.Enumerations;
 using Valvovo.ArchivingUI.Common;
-using Valvovo.Net.Localization;
 using System;
-using System.ComponentModel.DataAnnotations;
 
 #endregion
 

@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing.Imaging;
 using System.Linq;
-using System.Runtime.InteropServices;
 using Valvovo.Archiving.Model;
 using Valvovo.ArchivingUI.Common;
-using Valvovo.ArchivingUI.Properties;
 using Valvovo.Net.Localization;
 
 namespace Valvovo.ArchivingUI.Scan.UI

@@ -1,5 +1,3 @@
-using System.ComponentModel.DataAnnotations;
-using System.Windows.Controls;
 using System;
 using Valvovo.ArchivingUI.Common;
 using Valvovo.Archiving.Model.Enumerations;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
-using System.Text;
 using Valvovo.Archiving.Model.Enumerations;
 using Valvovo.Archiving.Model;
 using Valvovo.ArchivingUI.Common;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Valvovo.Archiving.Model;
 using Valvovo.ArchivingUI.Common;
 using Valvovo.ArchivingUI.ModelProxy;
 

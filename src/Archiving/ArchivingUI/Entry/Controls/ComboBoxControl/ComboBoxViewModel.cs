@@ -1,8 +1,5 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
-using Valvovo.ArchivingUI.Common;
-using Valvovo.ArchivingUI.ValidationAttributes;
 
 namespace Valvovo.ArchivingUI.Entry.Controls
 {

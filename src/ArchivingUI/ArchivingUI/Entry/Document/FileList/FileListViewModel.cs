@@ -13,7 +13,6 @@ using Microsoft.Win32;
 using Valvovo.ArchivingUI.Properties;
 using Valvovo.ArchivingUI.Scan.UI;
 using Valvovo.Archiving.FileManager;
-using System.ComponentModel.DataAnnotations;
 using Valvovo.Archiving.Model.Enumerations;
 using Valvovo.Archiving.Repository.IRepository;
 using Valvovo.Net.Interop;
