@@ -17,7 +17,7 @@ namespace Valvovo.ArchivingUI.Search.UiQueryBuilder.UiSearchField.UiDocumentSour
         private readonly ICardsInfoProvider carsInfoProvider;
 
         public UiDocumentSourceSearchField(IDocumentSourceRepository documentSourceRepository, ICardsInfoProvider carsInfoProvider)
-            : base(new DocumentPropertySearchField("DocumentSource") { DataType = DataType.Source, SearchType = SearchType.Document }, documentSourceRepository, Operator.None)
+            : base(new DocumentIndexingFieldSearchField(Archiving.Common.Configuration.GetTypeGuidFieldGuid()) { DataType = DataType.Source, SearchType = SearchType.Document }, documentSourceRepository, Operator.None)
         {
             this.carsInfoProvider = carsInfoProvider;
             DisplayText = Localizer.GetString("DocumentSource");

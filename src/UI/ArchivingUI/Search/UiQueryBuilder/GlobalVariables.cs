@@ -1,7 +1,0 @@
-namespace Valvovo.ArchivingUI.Search.UiQueryBuilder
-{
-    public static class GlobalVariables
-    {
-        public const string BussinesArea = "BusinessArea";
-    }
-}
