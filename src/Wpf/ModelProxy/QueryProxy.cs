@@ -1,7 +1,6 @@
 using Valvovo.Archiving.Model;
 using Valvovo.ArchivingUI.Common;
 using Valvovo.ArchivingUI.Properties;
-using ValvovoLogging.Applications;
 using System;
 using System.ComponentModel.DataAnnotations;
 

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Text;
 
 using Valvovo.Archiving.Search.Structure;
-using Valvovo.Archiving.Search.Structure.Config;
 using Valvovo.Archiving.DocumentSource.Repository;
 using Valvovo.Net.Localization;
 

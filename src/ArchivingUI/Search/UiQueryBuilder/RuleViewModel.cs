@@ -9,9 +9,6 @@ using Valvovo.Archiving.DocumentSource.Repository;
 using Valvovo.Archiving.DocumentSource.Model;
 using Valvovo.Archiving.Search.Structure;
 using Valvovo.ArchivingUI.Common;
-using Valvovo.Archiving.Search.Structure.DocumentType;
-using Valvovo.Archiving.Services;
-using Valvovo.Archiving.DocumentTypePrint.TR;
 
 namespace Valvovo.ArchivingUI.Search.UiQueryBuilder
 {

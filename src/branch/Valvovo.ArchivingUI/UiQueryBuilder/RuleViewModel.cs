@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Runtime;
 using System.Runtime.CompilerServices;
-using Valvovo.Archiving.Config;
 using Valvovo.Archiving.DocumentSource.Model;
 using Valvovo.Archiving.DocumentSource.Repository;
 using Valvovo.Archiving.Search;

@@ -1,12 +1,7 @@
 using Valvovo.Archiving.Search.Structure;
 using Valvovo.Archiving.Repository.IRepository;
-using Valvovo.Archiving.Free;
 using Valvovo.ArchivingUI.Search.UiQueryBuilder.RuleValue;
-using Valvovo.Archiving.Search.Structure.DocumentSource;
-using Valvovo.Archiving.Search.Structure.DocumentType;
 using Valvovo.Net.Localization;
-using Valvovo.Archiving.General.IRepository;
-using Valvovo.Archiving.DocumentTypePrint;
 
 namespace Valvovo.ArchivingUI.Search.UiQueryBuilder.UiSearchField
 {

@@ -1,9 +1,7 @@
 using Valvovo.ArchivingUI.Common;
 using Valvovo.ArchivingUI.Entry.Document;
 using Valvovo.Archiving.Search.Structure;
-using Valvovo.Archiving.Services.IService;
 using Valvovo.Archiving.Model;
-using Valvovo.Archiving.Model.Exceptions;
 using Valvovo.ArchivingUI.Entry;
 using Valvovo.ArchivingUI.Entry.DocumentType;
 using Valvovo.Archiving.Repository.IRepository;

@@ -1,14 +1,9 @@
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Text;
-using Valvovo.Net.Ioc;
 using Valvovo.Archiving.Search.Structure;
 using Valvovo.Archiving.DocumentSource.Repository;
 using Valvovo.Archiving.DocumentSource.Model;
-using Valvovo.Ioc;
-using Valvovo.Net.Ioc.IocContainer;
-using Valvovo.Archiving.Language.Repository;
-using Valvovo.Archiving.Core.ClientService;
 using Valvovo.ArchivingUI.Search.UiQueryBuilder.UiSearchField;
 using Valvovo.ArchivingUI.Search.UiQueryBuilder.UiSearchField.UiDocumentSourceEntity;
 using System.Runtime.CompilerServices;

@@ -1,17 +1,10 @@
-using Valvovo.Archiving.Document.Repository.Interface.Constants;
 using Valvovo.Archiving.DocumentSource.Repository;
 using Valvovo.Archiving.DocumentSource.Repository.Interface;
-using Valvovo.Archiving.Packing.Data.Constants;
-using Valvovo.Archiving.Packing.Data.Extension;
 using Valvovo.Archiving.Search.Structure;
-using Valvovo.Archiving.SeriAmadTypes.Constants;
 using Valvovo.ArchivingUI.Common;
 using Valvovo.ArchivingUI.Search.UiQueryBuilder.UiSearchField;
 using Valvovo.ArchivingUI.Search.UiQueryBuilder.UiSearchField.UiDocumentSourceEntity;
-using Valvovo.ConsoleApplication.SearchablePropertyList;
 using Valvovo.Net.Localization;
-using Valvovo.UI.Wpf.Converters;
-using Microsoft.Practices.ServiceLocation;
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;

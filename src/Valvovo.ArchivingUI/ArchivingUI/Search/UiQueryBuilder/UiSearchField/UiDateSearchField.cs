@@ -1,8 +1,6 @@
 using Valvovo.Archiving.Search.Structure;
 using Valvovo.Archiving.Repository.IRepository;
-using Valvovo.Archiving.Free;
 using Valvovo.ArchivingUI.Search.UiQueryBuilder.RuleValue;
-using Valvovo.Archiving.Search.Structure.DocumentSource;
 
 namespace Valvovo.ArchivingUI.Search.UiQueryBuilder.UiSearchField
 {
