@@ -3,15 +3,11 @@ using System.ComponentModel;
 using Valvovo.Archiving.Model;
 using Valvovo.Archiving.Model.Enumerations;
 using Valvovo.Archiving.Repository.IRepository;
-using Valvovo.Archiving.Telerik;
 using Valvovo.ArchivingUI.Common;
 using Valvovo.ArchivingUI.Entry.Controls;
 using Valvovo.ArchivingUI.ExceptionHandling;
 using Valvovo.ArchivingUI.ModelProxy;
-using Valvovo.Net.Communication;
-using Valvovo.Net.Communication.Common;
 using Valvovo.Net.Localization;
-using WCFService;
 using Valvovo.ArchivingUI.Common.Errors;
 using System.Collections.Generic;
 using System.Linq;
@@ -286,11 +282,11 @@ namespace Valvovo.ArchivingUI.Administration.IndexingFields
             }
         }
 
-        private void OnComboValueListChanged(List<ComboValue> comboValueList)
+        private void OnComboValueListChanged(List<Archiving.Model.ComboValue> comboValueList)
         {
             this.Field.ComboValues = comboValueList;
 
-            foreach (ComboValue cv in this.Field.ComboValues)
+            foreach (Archiving.Model.ComboValue cv in this.Field.ComboValues)
             {
                 cv.FieldID = this.Field.Field.ID;
             }

@@ -5,7 +5,6 @@ using Valvovo.ArchivingUI.Common.Errors;
 using Valvovo.ArchivingUI.CustomControl;
 using Valvovo.ArchivingUI.Entry.Controls;
 using Valvovo.ArchivingUI.ExceptionHandling;
-using Valvovo.Security;
 
 namespace Valvovo.ArchivingUI.Administration.IndexingFields
 {

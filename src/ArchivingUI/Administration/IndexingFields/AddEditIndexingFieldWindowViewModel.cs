@@ -2,7 +2,6 @@ using Valvovo.Archiving.Model;
 using Valvovo.Archiving.Repository.IRepository;
 using Valvovo.ArchivingUI.Common;
 using Valvovo.ArchivingUI.ModelProxy;
-using WCFService;
 using System.Windows;
 
 namespace Valvovo.ArchivingUI.Administration.IndexingFields
