@@ -3,24 +3,14 @@ using System.ComponentModel;
 using Valvovo.Archiving.Model;
 using Valvovo.Archiving.Model.Enumerations;
 using Valvovo.Archiving.Repository.IRepository;
-using Valvovo.Archiving.Telerik;
-using Valvovo.ArchivingUI.Administration.Organization;
-using Valvovo.ArchivingUI.Administration.OrganizationGroups;
-using Valvovo.ArchivingUI.VALVOVOServices;
 using Valvovo.ArchivingUI.Common;
 using Valvovo.ArchivingUI.Entry.Controls;
 using Valvovo.ArchivingUI.ExceptionHandling;
 using Valvovo.ArchivingUI.ModelProxy;
-using Valvovo.ArchivingUI.Services;
-using Valvovo.ArchivingUI.Themes.Base;
-using Valvovo.Net.Communication;
-using Valvovo.Net.Communication.Common;
 using Valvovo.Net.Localization;
-using WCFService;
 using Valvovo.ArchivingUI.Common.Errors;
 using System.Collections.Generic;
 using System.Linq;
-using Valvovo.ArchivingUI.Administration.IndexingFields.AssignUsers;
 
 namespace Valvovo.ArchivingUI.Administration.IndexingFields
 {
@@ -249,7 +239,7 @@ namespace Valvovo.ArchivingUI.Administration.IndexingFields
             {
                 this.isUniqueChangedToTrue = true;
             }
-            else
+            else if (e.PropertyName == "IsUnique")
             {
                 this.isUniqueChangedToTrue = false;
             }
@@ -292,11 +282,11 @@ namespace Valvovo.ArchivingUI.Administration.IndexingFields
             }
         }
 
-        private void OnComboValueListChanged(List<ComboValue> comboValueList)
+        private void OnComboValueListChanged(List<Archiving.Model.ComboValue> comboValueList)
         {
             this.Field.ComboValues = comboValueList;
 
-            foreach (ComboValue cv in this.Field.ComboValues)
+            foreach (Archiving.Model.ComboValue cv in this.Field.ComboValues)
             {
                 cv.FieldID = this.Field.Field.ID;
             }

@@ -1,10 +1,7 @@
 using Valvovo.Archiving.Model;
 using Valvovo.Archiving.Repository.IRepository;
-using Valvovo.ArchivingUI.Administration.Organization;
-using Valvovo.ArchivingUI.Administration.OrganizationGroups;
 using Valvovo.ArchivingUI.Common;
 using Valvovo.ArchivingUI.ModelProxy;
-using WCFService;
 using System.Windows;
 
 namespace Valvovo.ArchivingUI.Administration.IndexingFields

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Valvovo.ArchivingUI.Search.UiQueryBuilder.ExpressionModel;
 using Valvovo.ArchivingUI.Search.UiQueryBuilder.UiSearchField;
 using System.Windows;
 using Valvovo.Archiving.Repository.IRepository;
@@ -10,9 +9,6 @@ using Valvovo.Archiving.DocumentSource.Repository;
 using Valvovo.Archiving.DocumentSource.Model;
 using Valvovo.Archiving.Search.Structure;
 using Valvovo.ArchivingUI.Common;
-using Valvovo.Archiving.Search.Structure.DocumentType;
-using Valvovo.Archiving.Services;
-using Valvovo.Archiving.DocumentTypePrint.TR;
 
 namespace Valvovo.ArchivingUI.Search.UiQueryBuilder
 {

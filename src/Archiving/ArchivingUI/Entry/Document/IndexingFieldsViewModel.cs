@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
-using System.Text;
 using Valvovo.Archiving.Model.Enumerations;
 using Valvovo.Archiving.Model;
 using Valvovo.ArchivingUI.Common;
@@ -136,7 +135,8 @@ namespace Valvovo.ArchivingUI.Entry.Document
                 ControlsViewModel.Add(control);
 
                 control.ValidationEnabled = false;
-                control.SetValue(field.DefaultValue);
+                if (field.Type != FieldType.Title)
+                    control.SetValue(field.DefaultValue);
                 control.ValidationEnabled = true;
                 control.PropertyChanged += OnFieldValueChanged;
             }
