@@ -52,7 +52,7 @@ namespace Valvovo.ArchivingUI.WindowViewer
             
             var vm = new CardWindowViewModel(new DocumentTypeViewModel(), documentTypes)
             {
-                Title = Net.Localization.Localizer.GetString("DocumentTypes", null),
+                Title = Net.Localization.Localizer.GetString("DocumentTypesWindow", null),
                 Height = 480,
                 Width = 700
             };
