@@ -17,7 +17,6 @@ using Valvovo.ArchivingUI.ModelProxy;
 using Valvovo.Archiving.Security.Provider;
 using Valvovo.ArchivingUI.ExceptionHandling;
 using Valvovo.ArchivingUI.Provider;
-using Valvovo.Archiving.Common;
 using C = Valvovo.Archiving.Model.DocumentType;
 using Valvovo.Net.Localization;
 namespace Valvovo.ArchivingUI.Administration.DocumentTypes
