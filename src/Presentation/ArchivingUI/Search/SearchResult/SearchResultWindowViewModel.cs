@@ -18,6 +18,7 @@ namespace Valvovo.ArchivingUI.Search.SearchResult {
             searchResultViewModel = new SearchResultViewModel(query);
 
             searchResultViewModel.Close += OnSearchResultViewClose;
+            searchResultViewModel.LoadDocuments();
         }
 
         private void OnSearchResultViewClose() {
