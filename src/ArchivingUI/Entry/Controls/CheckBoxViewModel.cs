@@ -2,9 +2,7 @@
 
 using Valvovo.Archiving.Model.Enumerations;
 using Valvovo.ArchivingUI.Common;
-using Valvovo.Net.Localization;
 using System;
-using System.ComponentModel.DataAnnotations;
 
 #endregion
 
@@ -55,7 +53,7 @@ namespace Valvovo.ArchivingUI.Entry.Controls
             }
 
             FieldTypeYesNoOptions option = value.ToEnum<FieldTypeYesNoOptions>(FieldTypeYesNoOptions.NotSelected);
-            if (option == FieldTypeYesNoOptions.NotSelected)
+            if (option == FieldTypeYesNoOptions.NotSelected && !string.IsNullOrEmpty(value) && value != option.ToString())
             {
                 throw new FormatException("The value is not valid for this field");
             }

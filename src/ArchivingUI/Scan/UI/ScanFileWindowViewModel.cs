@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing.Imaging;
 using System.Linq;
-using System.Runtime.InteropServices;
 using Valvovo.Archiving.Model;
 using Valvovo.ArchivingUI.Common;
-using Valvovo.ArchivingUI.Properties;
 using Valvovo.Net.Localization;
 
 namespace Valvovo.ArchivingUI.Scan.UI
@@ -51,7 +49,6 @@ namespace Valvovo.ArchivingUI.Scan.UI
             this.ScanSettings.FileName = Localizer.GetString("ScanedFile");
             LoadScanners();
             ScanCommand = new DelegateCommand(OnScanCommand);
-            CloseCommand = new DelegateCommand<CancelEventArgs>(OnClose);
 
            
         }
@@ -132,7 +129,7 @@ namespace Valvovo.ArchivingUI.Scan.UI
             this.FileFormats.Add(new ScanFileFormat()
             {
                 Id = Guid.Empty,
-                Extension=".bmp"
+                Extension="pdf"
             });
             if (this.FileFormats != null && this.FileFormats.Count>0)
             {
