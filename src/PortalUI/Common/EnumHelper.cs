@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
+using System.Windows;
+using System.Windows.Media;
 
 namespace Valvovo.ArchivingUI.Common
 {
@@ -19,7 +21,12 @@ namespace Valvovo.ArchivingUI.Common
         public static List<ComboItem> GetAllComboItems<TEnum>()
         {
             return GetAllValuesAndDescriptions<TEnum>()
-                .Select(item => new ComboItem { Key = item.Key, Value = item.Value })
+                .Select(item => new ComboItem
+                {
+                    Key = item.Key,
+                    Value = item.Value,
+                    Icon = Application.Current?.TryFindResource(typeof(TEnum).Name + "." + Enum.GetName(typeof(TEnum), item.Key)) as ImageSource
+                })
                 .ToList();
         }
 

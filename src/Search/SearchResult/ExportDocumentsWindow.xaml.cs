@@ -15,6 +15,7 @@ namespace Valvovo.ArchivingUI.Search.SearchResult
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void OnContentRendered(EventArgs e)
         {
+            base.OnContentRendered(e);
             var viewModel = DataContext as ExportDocumentsWindowViewModel;
             if (viewModel != null)
             {

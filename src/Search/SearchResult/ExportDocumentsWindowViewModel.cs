@@ -31,7 +31,6 @@ namespace Valvovo.ArchivingUI.Search.SearchResult
             this.Documents = documents;
             this.BrowseFoldersCommand = new DelegateCommand(this.OnBrowseFolder);
             this.ExportDocumentsCommand = new DelegateCommand(this.OnExportDocuments, this.OnCanExport);
-            this.CloseCommand = new DelegateCommand<CancelEventArgs>(this.OnClose);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

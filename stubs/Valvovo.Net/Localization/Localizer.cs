@@ -1,5 +1,5 @@
 // Stand-in for the maker's framework Valvovo.Net.Localization (not available): texts by key from the registered
-// resources for the current UI culture; a key that no resource holds is its own text.
+// resources for the current UI culture, then in the framework's own texts; a key that no resource holds is its own text.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -12,6 +12,8 @@ namespace Valvovo.Net.Localization
     public static class Localizer
     {
         private static readonly List<ResourceManager> resourceManagers = new List<ResourceManager>();
+        private static readonly ResourceSet frameworkResources = new ResourceSet(
+            typeof(Localizer).Assembly.GetManifestResourceStream("Stubs.Valvovo.Net.Localization.FrameworkResources.resources"));
 
         public static void AddResource(string baseName)
         {
@@ -48,7 +50,7 @@ namespace Valvovo.Net.Localization
                 }
             }
 
-            return key;
+            return frameworkResources.GetString(key) ?? key;
         }
     }
 }

@@ -17,7 +17,7 @@ namespace Valvovo.ArchivingUI.Entry.Document
         public DocumentListWindowViewModel(List<DocumentFieldValue> searchFields, IDocumentsRepository documentsRepository, ValvovoWindowTypes valvovoItemType, string sourceName)
         {
             WindowTitle = Localizer.GetString("TitleDocumentList") +
-                          (sourceName == "" ? "" : "LabelOwnerOfValvovoItems" + sourceName);
+                          (sourceName == "" ? "" : Localizer.GetString("LabelOwnerOfValvovoItems") + sourceName);
             documentsListViewModel = new DocumentListViewModel(searchFields, documentsRepository, valvovoItemType);
             documentsListViewModel.Close += OnDocumentListViewClose;
             documentsListViewModel.LoadDocuments();

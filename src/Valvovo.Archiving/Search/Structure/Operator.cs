@@ -1,3 +1,5 @@
+using System.ComponentModel;
+
 namespace Valvovo.Archiving.Search.Structure
 {
     public enum Operator
@@ -6,6 +8,7 @@ namespace Valvovo.Archiving.Search.Structure
         UnKnown = None,
         Equal = 1,
         And = Equal,
+        [Description("NotEqual")]
         DoesNotEqual = 2,
         Between = 3,
         StartsWith = 4,

@@ -313,7 +313,7 @@ namespace Valvovo.ArchivingUI.Entry.Document
                     {
                         FileWatcher.FilesWatcher.Remove(SelectedFile.ID);
                     }
-                    var fileProcess = Process.Start(filePath);
+                    var fileProcess = Process.Start(new ProcessStartInfo(filePath) { UseShellExecute = true });
                     if (SelectedFile.ID != Guid.Empty)
                     {
                         if (CheckFileOperationSecurity(OperationType.EditFile))
