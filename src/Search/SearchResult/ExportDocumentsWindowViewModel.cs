@@ -83,6 +83,7 @@ namespace Valvovo.ArchivingUI.Search.SearchResult
             set
             {
                 this.SetProperty(ref this.isExporting, value, false, nameof(this.IsExporting));
+                System.Windows.Application.Current.Dispatcher.BeginInvoke(new Action(this.ExportDocumentsCommand.RaiseCanExecuteChanged));
 
                 if (!this.isExporting)
                 {
