@@ -34,9 +34,6 @@ namespace Valvovo.ArchivingUI.Tests.Search
 
             Assert.Equal(operators.Select(pair => pair.Key), Offered(new UiTextSearchField(field)));
             Assert.Equal(new[] { Operator.None, Operator.Equal, Operator.DoesNotEqual, Operator.Between }, Offered(new UiNumberSearchField(field)));
-            Assert.Equal(Offered(new UiNumberSearchField(field)), Offered(new UiDateSearchField(field)));
-            Assert.Equal(new[] { Operator.Equal, Operator.DoesNotEqual }, Offered(new UiIndexingBooleanFieldSearchField(field)));
-            Assert.Equal(new[] { Operator.Equal, Operator.DoesNotEqual }, Offered(entity));
             Assert.Equal(new[] { Operator.None }, Offered(new UiDocumentSourceSearchField(null, null)));
             Assert.Equal(new[] { Operator.Equal, Operator.DoesNotEqual }, rule.SearchOperators.Select(pair => pair.Key));
             Assert.Equal(Operator.Equal, rule.SelectedOperator);

@@ -59,7 +59,6 @@ namespace Valvovo.ArchivingUI.Search.UiQueryBuilder
         public ObservableCollection<UiSearchField.UiSearchField> SearchFields
         {
             get { return searchFields; }
-            set { SetProperty(ref searchFields, value); }
         }
 
         public ObservableCollection<KeyValuePair<LogicalOperator, string>> LogicalOperators
