@@ -171,6 +171,7 @@ namespace Valvovo.ArchivingUI.Entry.Document
 
                     Documents[index] = new DocumentProxy(documentsRepository.GetDocument(SelectedDocument.ID, true));
                     SelectedDocument = Documents[index];
+                    UpdateRowNumbers();
                 }
             }
         }
@@ -206,6 +207,7 @@ namespace Valvovo.ArchivingUI.Entry.Document
                     DeleteDocumentRelatedFilesWatchers(SelectedDocument);
                     documentsRepository.DeleteDocument(SelectedDocument.ID);
                     this.Documents.Remove(this.SelectedDocument);
+                    UpdateRowNumbers();
                 });
             }
         }

@@ -133,7 +133,7 @@ namespace Valvovo.ArchivingUI.Scan.UI
             });
             if (this.FileFormats != null && this.FileFormats.Count>0)
             {
-                this.ScanSettings.SelectedFileFormat = this.FileFormats.FirstOrDefault(ci => ci.Extension.ToLower().Contains(".tif"));
+                this.ScanSettings.SelectedFileFormat = this.FileFormats.FirstOrDefault(ci => ci.Extension.ToLower().Contains("tif"));
                 if (this.ScanSettings.SelectedFileFormat == null)
                 {
                     this.ScanSettings.SelectedFileFormat = this.FileFormats[0];
