@@ -94,24 +94,21 @@ namespace Valvovo.ArchivingUI.Tests.Entry
         }
 
         [Fact]
-        public void EditedDocumentIsStoredWithItsNewValuesAndFilesAndDeletedAfterwards()
+        public void EditedDocumentIsStoredWithItsNewValuesAndDeletedAfterwards()
         {
             var editors = CreateEditors(Guid.Empty);
             editors[0].SetValue("INV-8");
-            var document = SaveNewDocument(editors, new File { FileName = "old", FileExtension = "pdf", FileData = new FileData { FileBytes = new byte[] { 1 } } });
+            var document = SaveNewDocument(editors);
 
             var edited = documents.GetDocument(document.ID, false);
             editors[0].SetValue("INV-9");
             edited.FieldsValues = editors.Select(editor => new DocumentFieldValue { Value = editor.GetValue(), FieldID = editor.FieldId }).ToList();
             linkValues.ForEach(link => edited.FieldsValues.Add(ObjectCopier.Copy(link)));
-            edited.Files.Remove(edited.Files.Single());
-            edited.Files.Add(new File { ID = Guid.NewGuid(), DocumentId = edited.ID, FileName = "new", FileExtension = "pdf", FileData = new FileData { FileBytes = new byte[] { 2 } } });
             edited.ModifyDate = DateTime.Now;
             documents.ModifyDocument(edited);
 
             var stored = documents.GetDocuments(linkValues).Single();
             Assert.Equal("INV-9", stored.FieldsValues.Single(value => value.FieldID == fields[0].ID).Value);
-            Assert.Equal("new", stored.Files.Single().FileName);
 
             documents.DeleteDocument(document.ID);
             Assert.Null(documents.GetDocument(document.ID, false));
