@@ -36,8 +36,8 @@ namespace Valvovo.ArchivingUI.WindowViewer
         public void ShowOrderMigrationWindow(IntPtr ownerHwnd)
         {
             var vm = new OrderMigrationWindowViewModel();
-            WindowManager.ShowDialog(vm, ownerHwnd);
             SubscribeToExceptionUnhandledException(vm);
+            WindowManager.ShowDialog(vm, ownerHwnd);
         }
 
         public void ShowDocumentTypesWindow(IntPtr ownerHwnd)
@@ -64,8 +64,8 @@ namespace Valvovo.ArchivingUI.WindowViewer
         public void ShowDocumentsListWindow(IntPtr ownerHwnd, List<Archiving.Model.DocumentFieldValue> searchFields, int valvovoItemType, string sourceName)
         {
             var viewModel = new DocumentListWindowViewModel(searchFields, ContainerHelper.Container.Resolve<Archiving.Repository.IRepository.IDocumentsRepository>(), (Archiving.Search.Structure.ValvovoWindowTypes)valvovoItemType, sourceName);
-            WindowManager.ShowDialog(viewModel, ownerHwnd);
             SubscribeToExceptionUnhandledException(viewModel);
+            WindowManager.ShowDialog(viewModel, ownerHwnd);
         }
 
         public static void CloseAllWindows() => CustomWindow.CloseAllWindows();
