@@ -106,6 +106,7 @@ namespace Valvovo.ArchivingUI.Administration.IndexingFields
 
             Field = fieldProxy;
             Mode = mode;
+            IsDirty = false;
         }
 
         private void OnCancel()
