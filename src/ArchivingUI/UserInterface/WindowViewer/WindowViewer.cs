@@ -36,8 +36,8 @@ namespace Valvovo.ArchivingUI.WindowViewer
         public void ShowOrderMigrationWindow(IntPtr ownerHwnd)
         {
             var vm = new OrderMigrationWindowViewModel();
-            WindowManager.ShowDialog(vm, ownerHwnd);
             SubscribeToExceptionUnhandledException(vm);
+            WindowManager.ShowDialog(vm, ownerHwnd);
         }
 
         public void ShowDocumentTypesWindow(IntPtr ownerHwnd)
