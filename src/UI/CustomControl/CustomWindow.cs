@@ -119,6 +119,7 @@ namespace Valvovo.ArchivingUI.CustomControl
         {
             base.OnClosed(e);
             openedWindowsRegistry.Remove(this);
+            Dispatcher.UnhandledException -= UnHandledExceptionEventHandler;
             WinApi.SetForegroundWindow(new WindowInteropHelper(this).Owner);
         }
 
