@@ -31,7 +31,11 @@ namespace ArchivingHost
             panel.Children.Add(status);
             Content = panel;
             viewer.UnhandledException += (sender, e) => ShowStatus(e.Exception.Message);
-            Closing += (sender, e) => WindowViewer.CloseAllWindows();
+            Closing += (sender, e) =>
+            {
+                WindowViewer.CloseAllWindows();
+                e.Cancel = WindowViewer.AnyOpenedWindow();
+            };
         }
 
         public void ShowStatus(string text)
