@@ -68,6 +68,17 @@ namespace Valvovo.Archiving.Repository
             return Scalar("SELECT EXISTS (" + sql + ")", parameters).Equals(1L);
         }
 
+        /// <summary>
+        /// Whether a row of the table other than the one with this id holds the value in the column (ignoring case).
+        /// </summary>
+        public static bool IsUsed(string table, string column, Guid id, string value)
+        {
+            using (var db = new Database())
+            {
+                return db.Exists("SELECT 1 FROM " + table + " WHERE ID <> @p0 AND " + column + " = @p1 COLLATE NOCASE", id, value);
+            }
+        }
+
         public List<T> Query<T>(string sql, Func<SqliteDataReader, T> read, params object[] parameters)
         {
             var result = new List<T>();

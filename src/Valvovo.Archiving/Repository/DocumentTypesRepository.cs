@@ -36,10 +36,7 @@ namespace Valvovo.Archiving.Repository
 
         public bool IsUsedName(Guid id, string name)
         {
-            using (var db = new Database())
-            {
-                return db.Exists("SELECT 1 FROM DocumentTypes WHERE ID <> @p0 AND Name = @p1 COLLATE NOCASE", id, name);
-            }
+            return Database.IsUsed("DocumentTypes", "Name", id, name);
         }
 
         public bool IsUsedLatinName(Guid id, string latinName)
@@ -49,10 +46,7 @@ namespace Valvovo.Archiving.Repository
                 return false;
             }
 
-            using (var db = new Database())
-            {
-                return db.Exists("SELECT 1 FROM DocumentTypes WHERE ID <> @p0 AND LatinName = @p1 COLLATE NOCASE", id, latinName);
-            }
+            return Database.IsUsed("DocumentTypes", "LatinName", id, latinName);
         }
 
         public bool IsDocumentTypeFieldUsedInDocument(Guid documentTypeId, Guid fieldId)

@@ -85,10 +85,7 @@ namespace Valvovo.Archiving.Repository
 
         public bool IsUsedName(Guid documentId, string name)
         {
-            using (var db = new Database())
-            {
-                return db.Exists("SELECT 1 FROM Documents WHERE ID <> @p0 AND Name = @p1 COLLATE NOCASE", documentId, name);
-            }
+            return Database.IsUsed("Documents", "Name", documentId, name);
         }
 
         public bool IsUsedLatinName(Guid documentId, string latinName)
@@ -98,10 +95,7 @@ namespace Valvovo.Archiving.Repository
                 return false;
             }
 
-            using (var db = new Database())
-            {
-                return db.Exists("SELECT 1 FROM Documents WHERE ID <> @p0 AND LatinName = @p1 COLLATE NOCASE", documentId, latinName);
-            }
+            return Database.IsUsed("Documents", "LatinName", documentId, latinName);
         }
 
         #endregion

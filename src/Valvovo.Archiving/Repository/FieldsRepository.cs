@@ -21,10 +21,7 @@ namespace Valvovo.Archiving.Repository
 
         public bool IsUsedName(Guid id, string name)
         {
-            using (var db = new Database())
-            {
-                return db.Exists("SELECT 1 FROM Fields WHERE ID <> @p0 AND Name = @p1 COLLATE NOCASE", id, name);
-            }
+            return Database.IsUsed("Fields", "Name", id, name);
         }
 
         public bool IsUsedLatinName(Guid id, string latinName)
@@ -34,10 +31,7 @@ namespace Valvovo.Archiving.Repository
                 return false;
             }
 
-            using (var db = new Database())
-            {
-                return db.Exists("SELECT 1 FROM Fields WHERE ID <> @p0 AND LatinName = @p1 COLLATE NOCASE", id, latinName);
-            }
+            return Database.IsUsed("Fields", "LatinName", id, latinName);
         }
 
         public void AddField(Field field)

@@ -58,10 +58,7 @@ namespace Valvovo.Archiving.Repository
 
         public bool IsUsedName(Guid id, string name)
         {
-            using (var db = new Database())
-            {
-                return db.Exists("SELECT 1 FROM Queries WHERE ID <> @p0 AND Name = @p1 COLLATE NOCASE", id, name);
-            }
+            return Database.IsUsed("Queries", "Name", id, name);
         }
     }
 }
