@@ -8,11 +8,13 @@ namespace Valvovo.Archiving.Repository
     /// </summary>
     public class DocumentFieldValueRepository : IDocumentFieldValueRepository
     {
+        private const string HasValue = "IFNULL(v.Value, '') NOT IN ('', '00000000-0000-0000-0000-000000000000')";
+
         public bool IsUsedField(Guid fieldId)
         {
             using (var db = new Database())
             {
-                return db.Exists("SELECT 1 FROM DocumentFieldValues WHERE FieldID = @p0 AND IFNULL(Value, '') <> ''", fieldId);
+                return db.Exists("SELECT 1 FROM DocumentFieldValues v WHERE v.FieldID = @p0 AND " + HasValue, fieldId);
             }
         }
 
@@ -20,14 +22,14 @@ namespace Valvovo.Archiving.Repository
         {
             using (var db = new Database())
             {
-                return db.Exists("SELECT 1 FROM DocumentFieldValues v JOIN Documents d ON d.ID = v.DocumentID WHERE v.FieldID = @p0 AND IFNULL(v.Value, '') <> '' " +
-                    "GROUP BY d.DocumentTypeID, v.Value HAVING COUNT(DISTINCT v.DocumentID) > 1", fieldId);
+                return db.Exists("SELECT 1 FROM DocumentFieldValues v JOIN Documents d ON d.ID = v.DocumentID WHERE v.FieldID = @p0 AND " + HasValue +
+                    " GROUP BY d.DocumentTypeID, v.Value HAVING COUNT(DISTINCT v.DocumentID) > 1", fieldId);
             }
         }
 
         public bool IsUnique(string value, Guid fieldId, Guid documentId, Guid documentTypeId)
         {
-            if (string.IsNullOrEmpty(value))
+            if (string.IsNullOrEmpty(value) || value == Guid.Empty.ToString())
             {
                 return true;
             }
