@@ -11,7 +11,7 @@ namespace ArchivingHost
 {
     /// <summary>
     /// The host's own records the archive reads: its user's permissions (as the host's administration grants them), its cards,
-    /// and the item whose documents the example lists.
+    /// the item whose documents the example lists, and the order whose files the example migrates.
     /// </summary>
     public static class HostData
     {
@@ -21,6 +21,7 @@ namespace ArchivingHost
         public static readonly Guid OrderCardType = new Guid("5d0c1c9e-3b6f-4a51-9f0e-2a4b7c1d0102");
         public static readonly Guid Employee = new Guid("5d0c1c9e-3b6f-4a51-9f0e-2a4b7c1d1001");
         public const string EmployeeName = "E-001 Sara Example";
+        public static readonly Guid Order = new Guid("5d0c1c9e-3b6f-4a51-9f0e-2a4b7c1d1002");
 
         public static readonly Dictionary<Guid, string> Cards = new Dictionary<Guid, string>
         {
@@ -34,6 +35,7 @@ namespace ArchivingHost
             new DocumentTypesRepository().GetDocumentTypes(false);
 
             Execute("INSERT OR IGNORE INTO SourceEntities (Kind, ID, Code, Name, LatinName) VALUES ('Employee', @p0, 'E-001', @p1, @p1)", Employee, EmployeeName);
+            Execute("INSERT OR IGNORE INTO SourceEntities (Kind, ID, Code, Name, LatinName) VALUES ('Order', @p0, '1001', 'Order 1001', 'Order 1001')", Order);
             Execute("INSERT OR IGNORE INTO SourceEntities (Kind, ID, Code, Name, LatinName) VALUES ('User', @p0, 'admin', 'Administrator', 'Administrator')", CurrentUser);
             foreach (OperationType operation in Enum.GetValues(typeof(OperationType)))
             {

@@ -22,7 +22,11 @@ namespace ArchivingHost
             AddButton(panel, "Document search", () => viewer.ShowDocumentSearchWindow(Handle));
             AddButton(panel, "Indexing fields", () => viewer.ShowIndexingFieldsWindow(Handle));
             AddButton(panel, "Document types", () => viewer.ShowDocumentTypesWindow(Handle));
-            AddButton(panel, "Order migration", () => viewer.ShowOrderMigrationWindow(Handle));
+            AddButton(panel, "Order migration", () =>
+            {
+                HostData.RelateDocumentTypes();
+                viewer.ShowOrderMigrationWindow(Handle);
+            });
             AddButton(panel, "Documents of " + HostData.EmployeeName, () =>
             {
                 HostData.RelateDocumentTypes();
