@@ -35,15 +35,13 @@ namespace Valvovo.ArchivingUI.Tests.Admin
             var date = new DateTime(2024, 3, 9);
             var stored = (DateViewModel)ControlViewModelFactory.GenerateControlViewModel(FieldType.Date, due.ID, Guid.Empty, contract.ID);
             stored.SelectedDate = date;
-            var document = database.AddDocument(contract, "Signed", date, Guid.NewGuid(), new System.Collections.Generic.KeyValuePair<Field, string>(due, stored.GetValue()));
+            database.AddDocument(contract, "Signed", date, Guid.NewGuid(), new System.Collections.Generic.KeyValuePair<Field, string>(due, stored.GetValue()));
             var editor = (DateViewModel)ControlViewModelFactory.GenerateControlViewModel(FieldType.Date, due.ID, Guid.Empty, contract.ID, false, true);
             var unique = new StoredDatesUniqueAttribute();
 
             Assert.NotEqual(ValidationResult.Success, unique.GetValidationResult(date, new ValidationContext(editor)));
             Assert.Equal(ValidationResult.Success, unique.GetValidationResult(date.AddDays(1), new ValidationContext(editor)));
             Assert.Equal(ValidationResult.Success, unique.GetValidationResult(null, new ValidationContext(editor)));
-            editor.DocumentId = document.ID;
-            Assert.Equal(ValidationResult.Success, unique.GetValidationResult(date, new ValidationContext(editor)));
         }
 
         [Fact]

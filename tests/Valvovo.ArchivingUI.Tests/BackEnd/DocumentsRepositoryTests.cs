@@ -75,6 +75,37 @@ namespace Valvovo.ArchivingUI.Tests.BackEnd
         }
 
         [Fact]
+        public void FileEditedOutside_IsWrittenBackUnderItsTypesSizeLimit()
+        {
+            var document = database.AddDocument(database.AddDocumentType("Deed"), "Deed 1", DateTime.Now, Guid.NewGuid());
+            var file = new DocumentsRepository().GetDocument(document.ID, false).Files.Single();
+            var edited = Path.GetTempFileName();
+            System.IO.File.WriteAllBytes(edited, new byte[] { 5, 6, 7 });
+            var files = new FilesRepository();
+
+            Assert.Equal(1024, files.GetFileMaxAllowedSize(file.ID));
+            file.Path = edited;
+            files.ModifyFile(file);
+
+            var target = Path.GetTempFileName();
+            files.ReadFileBytesAndSaveToFileSystem(file.ID, target);
+            Assert.Equal(new byte[] { 5, 6, 7 }, System.IO.File.ReadAllBytes(target));
+            Assert.Equal(3, new DocumentsRepository().GetDocument(document.ID, false).Files.Single().Size);
+        }
+
+        [Fact]
+        public void DeletedDocument_IsGoneWithItsFiles()
+        {
+            var document = database.AddDocument(database.AddDocumentType("Memo"), "Memo 1", DateTime.Now, Guid.NewGuid());
+            var repository = new DocumentsRepository();
+
+            repository.DeleteDocument(document.ID);
+
+            Assert.Null(repository.GetDocument(document.ID, true));
+            Assert.Throws<FileNotFoundException>(() => new FilesRepository().ReadFileBytesAndSaveToFileSystem(document.Files.Single().ID, Path.GetTempFileName()));
+        }
+
+        [Fact]
         public void UniqueValues_AreCheckedAmongTheDocumentsOfOneType()
         {
             var code = database.AddField("Code", FieldType.Text);
@@ -90,6 +121,24 @@ namespace Valvovo.ArchivingUI.Tests.BackEnd
             Assert.False(values.IsThereRepetition(code.ID));
             database.AddDocument(first, "Cheque 2", DateTime.Now, Guid.NewGuid(), new KeyValuePair<Field, string>(code, "C-1"));
             Assert.True(values.IsThereRepetition(code.ID));
+        }
+
+        [Fact]
+        public void UniqueDropDown_LeftAtNone_HoldsNoValue()
+        {
+            var branch = database.AddField("Branch", FieldType.ComboBox);
+            var letter = database.AddDocumentType("Letter", branch);
+            var none = new KeyValuePair<Field, string>(branch, Guid.Empty.ToString());
+            database.AddDocument(letter, "Letter 1", DateTime.Now, Guid.NewGuid(), none);
+            database.AddDocument(letter, "Letter 2", DateTime.Now, Guid.NewGuid(), none);
+            var values = new DocumentFieldValueRepository();
+
+            Assert.True(values.IsUnique(Guid.Empty.ToString(), branch.ID, Guid.NewGuid(), letter.ID));
+            Assert.False(values.IsUsedField(branch.ID));
+            Assert.False(values.IsThereRepetition(branch.ID));
+            var chosen = Guid.NewGuid().ToString();
+            database.AddDocument(letter, "Letter 3", DateTime.Now, Guid.NewGuid(), new KeyValuePair<Field, string>(branch, chosen));
+            Assert.False(values.IsUnique(chosen, branch.ID, Guid.NewGuid(), letter.ID));
         }
     }
 }

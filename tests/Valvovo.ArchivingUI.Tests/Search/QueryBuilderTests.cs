@@ -99,8 +99,8 @@ namespace Valvovo.ArchivingUI.Tests.Search
         [Fact]
         public void QueryIsNamedOnlyWithANameGiven()
         {
+            // a temporary archive for the save's used-name check; a used name's refusal shows an error message, which needs WPF
             new SearchCatalogue();
-            new QueryRepository().AddQuery(new QueryStructure(), "Invoices");
             var query = new Query();
             var properties = new QueryPropertiesWindowViewModel(query, new QueryRepository());
             bool closed = false;
