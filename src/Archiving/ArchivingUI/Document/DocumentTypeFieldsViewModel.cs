@@ -67,6 +67,10 @@ namespace Valvovo.ArchivingUI.Entry.Document
         {
             {
                 IndexingFieldsViewModel.DocumentTypeId = GetSelectedDocumentTypeId();
+                if (DocumentTypesViewModel.SelectedDocumentType == null)
+                {
+                    return;
+                }
                 var fieldsByOrder = DocumentTypesViewModel.SelectedDocumentType.Fields
                                     .OrderBy(docTypeFld => docTypeFld.Order)
                                     .Select(docTypeField => docTypeField.Field)
