@@ -357,6 +357,10 @@ namespace Valvovo.ArchivingUI.Entry.Document
                 {
                     ErrorMessageRequested(Resources.ApplicationNotFound, null, string.Empty, string.Empty);
                 }
+                else
+                {
+                    ErrorMessageRequested(Localizer.GetString(StringId.ApplicationCanNotOpenThisFile) + Environment.NewLine + ex.Message, null, string.Empty, string.Empty);
+                }
             }
         }
 
