@@ -325,7 +325,8 @@ namespace Valvovo.ArchivingUI.Card
         public bool ItemSearch(SearchForItemEventArgs args)
         {
             ICardObject resultItem = null;
-            if (args.State == CardSearchState.New || CashedSearchResults == null || lastSearchForItemEventArgs.SearchOperator != args.SearchOperator)
+            if (args.State == CardSearchState.New || CashedSearchResults == null || lastSearchForItemEventArgs.SearchOperator != args.SearchOperator
+                || lastSearchForItemEventArgs.Field != args.Field)
             {
                 // пришёл новый запрос - начинаем новый поиск
                 CashedSearchResults = null;
