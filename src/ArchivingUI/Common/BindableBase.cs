@@ -106,27 +106,27 @@ namespace Valvovo.ArchivingUI.Common
         public void ErrorMessageRequested(string messageBoxText, Action<MessageBoxResult> resultAction = null,
             string caption = "", string instructions = "")
         {
-            MessageBoxRequested(resultAction, Net.Interop.ValvovoMessageBoxType.Error, instructions,
+            MessageBoxRequested(resultAction, Net.Interop.ValvovoMessageBoxType.Error, messageBoxText,
                 string.IsNullOrEmpty(caption) ? Net.Localization.Localizer.GetString("NoticeLabel", null) : caption,
-                messageBoxText);
+                instructions);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void WarningMessageRequested(string messageBoxText, Action<MessageBoxResult> resultAction = null,
             string caption = "", string instructions = "")
         {
-            MessageBoxRequested(resultAction, Net.Interop.ValvovoMessageBoxType.Warning, instructions,
+            MessageBoxRequested(resultAction, Net.Interop.ValvovoMessageBoxType.Warning, messageBoxText,
                 string.IsNullOrEmpty(caption) ? Net.Localization.Localizer.GetString("WarningLabel", null) : caption,
-                messageBoxText);
+                instructions);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void WarningYesNoMessageRequested(string messageBoxText, Action<MessageBoxResult> resultAction = null,
             string caption = "", string instructions = "")
         {
-            MessageBoxRequested(resultAction, Net.Interop.ValvovoMessageBoxType.WarningYesNo, instructions,
+            MessageBoxRequested(resultAction, Net.Interop.ValvovoMessageBoxType.WarningYesNo, messageBoxText,
                 string.IsNullOrEmpty(caption) ? Net.Localization.Localizer.GetString("WarningLabel", null) : caption,
-                messageBoxText);
+                instructions);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
