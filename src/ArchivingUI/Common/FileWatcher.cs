@@ -74,10 +74,19 @@ namespace Valvovo.ArchivingUI.Common
 
             Thread.CurrentThread.CurrentUICulture = Configuration.Culture;
 
-            if (await Application.Current.Dispatcher.Invoke(AskUser) == MessageBoxResult.Yes)
-                await UpdateFile(fullPath);
-            
-            Watcher.EnableRaisingEvents = true;
+            try
+            {
+                if (await Application.Current.Dispatcher.Invoke(AskUser) == MessageBoxResult.Yes)
+                    await UpdateFile(fullPath);
+            }
+            catch (Exception ex)
+            {
+                await Application.Current.Dispatcher.BeginInvoke(new Action(() => { ValvovoMessageBox.ErrOk(Localizer.GetString("SaveOperationError") + Environment.NewLine + ex.Message); }), DispatcherPriority.ContextIdle);
+            }
+            finally
+            {
+                Watcher.EnableRaisingEvents = true;
+            }
         }
 
         private async Task UpdateFile(string fullPath)
