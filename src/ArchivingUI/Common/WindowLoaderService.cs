@@ -48,7 +48,7 @@ namespace Valvovo.ArchivingUI.Common
         public bool? ShowDialog(WindowViewModelBase windowViewModel, IntPtr ownerWindow = default(IntPtr))
         {
             Window mainWindow = CustomWindow.OpenedWindowRegistry.LastOrDefault();
-            ownerWindow = ownerWindow != default(IntPtr) ? ownerWindow : (mainWindow != null ? new WindowInteropHelper(mainWindow).Owner : IntPtr.Zero);
+            ownerWindow = ownerWindow != default(IntPtr) ? ownerWindow : (mainWindow != null ? new WindowInteropHelper(mainWindow).Handle : IntPtr.Zero);
 
             var viewModelName = windowViewModel.GetType().FullName;
 
