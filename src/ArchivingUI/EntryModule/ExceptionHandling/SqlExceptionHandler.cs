@@ -99,7 +99,7 @@ namespace Valvovo.ArchivingUI.ExceptionHandling
             {
                 ValvovoMessageBox.ErrOk(
                     string.Format(
-                        ResourceKeys.Message812DatabaseObjectNotFound, Localizer.GetString(ResourceKeys.Application_Name), sqlException.Message));
+                        Localizer.GetString(ResourceKeys.Message812DatabaseObjectNotFound), Localizer.GetString(ResourceKeys.Application_Name), sqlException.Message));
 
                 return true;
             }
