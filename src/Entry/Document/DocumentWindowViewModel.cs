@@ -314,9 +314,11 @@ namespace Valvovo.ArchivingUI.Entry.Document
         {
             if (Document.Document == null)
                 return false;
-            return ((Mode == EntryMode.Edit ? CheckEditDocumentSecurity() : CheckAddDocumentSecurity()) && 
+            var isAdd = Mode == EntryMode.Add && DocumentTypeFields != null;
+            return ((Mode == EntryMode.Edit ? CheckEditDocumentSecurity() : isAdd ? CheckAddSecurity() : CheckAddDocumentSecurity()) && 
                 SecurityProvider.GetPermission(Archiving.Common.Configuration.DocumentCardType, (int)operation, 
-                repository.GetSecurityLevel(Document.Document.ID), Document.Document.DocumentTypeID));
+                isAdd ? Document.Document.Security : repository.GetSecurityLevel(Document.Document.ID),
+                isAdd ? DocumentTypeFields.GetSelectedDocumentTypeId() : Document.Document.DocumentTypeID));
         }
 
         private bool ModifyDocument()
