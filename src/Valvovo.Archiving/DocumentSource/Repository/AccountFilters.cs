@@ -17,6 +17,7 @@ namespace Valvovo.Archiving.DocumentSource.Repository
 
     public enum AccountType
     {
+        Debit = 1,
         Credit = 2
     }
 }

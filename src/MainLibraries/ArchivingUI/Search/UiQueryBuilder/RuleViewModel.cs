@@ -88,7 +88,7 @@ namespace Valvovo.ArchivingUI.Search.UiQueryBuilder
                     "F3633890",
                     Localizer.GetString("TreeForAccountingCostCenterDebit"),
                     documentSourceRepository,
-                    documentSourceRepository.GetAccounts(AccountType.Credit)));
+                    documentSourceRepository.GetAccounts(AccountType.Debit)));
 
             this.searchFields.Add(GetUiDocumentSource_X_SearchField_Fm(
                     "F3634054",
@@ -100,7 +100,7 @@ namespace Valvovo.ArchivingUI.Search.UiQueryBuilder
                     "F3633898",
                     Localizer.GetString("TreeForAccountingDestinationStoreDebit"),
                     documentSourceRepository,
-                    documentSourceRepository.GetAccounts(AccountType.Credit)));
+                    documentSourceRepository.GetAccounts(AccountType.Debit)));
 
             this.searchFields.Add(GetUiDocumentSource_X_SearchField_Fm(
                     "F3633902",
