@@ -125,7 +125,7 @@ namespace Valvovo.Archiving.Repository
 
             if (value is DateTime)
             {
-                return ((DateTime)value).ToString("yyyy-MM-dd HH:mm:ss.fffffff");
+                return ((DateTime)value).ToString("yyyy-MM-dd HH:mm:ss.fffffff", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             if (value is Enum || value is bool)

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using Valvovo.Archiving.Common;
@@ -72,6 +73,24 @@ namespace Valvovo.ArchivingUI.Tests.BackEnd
             Assert.Equal("Box 1 (checked)", reloaded.Name);
             Assert.Equal(new[] { "added:5" }, reloaded.Files.Select(file => file.FileName + ":" + file.Size));
             Assert.Single(reloaded.FieldsValues);
+        }
+
+        [Fact]
+        public void DocumentSavedUnderAnotherCalendar_KeepsItsDate()
+        {
+            var documentType = database.AddDocumentType("Ledger");
+            var created = new DateTime(2026, 12, 12, 9, 30, 0);
+            var culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("ar-SA");
+            try
+            {
+                var document = database.AddDocument(documentType, "Entry 7", created, Guid.NewGuid());
+                Assert.Equal(created, new DocumentsRepository().GetDocument(document.ID, false).CreationDate);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
 
         [Fact]
