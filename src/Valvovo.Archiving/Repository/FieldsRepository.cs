@@ -56,8 +56,8 @@ namespace Valvovo.Archiving.Repository
             using (var db = new Database())
             {
                 db.BeginTransaction();
-                db.Execute("UPDATE Fields SET Name = @p1, LatinName = @p2, Type = @p3, IsRequired = @p4, IsUnique = @p5, DefaultValue = @p6, FieldOrder = @p7 WHERE ID = @p0",
-                    field.ID, field.Name, field.LatinName, field.Type, field.IsRequired, field.IsUnique, field.DefaultValue, field.Order);
+                db.Execute("UPDATE Fields SET Name = @p1, LatinName = @p2, Type = @p3, IsRequired = @p4, IsUnique = @p5, IsHidden = @p6, DefaultValue = @p7, FieldOrder = @p8 WHERE ID = @p0",
+                    field.ID, field.Name, field.LatinName, field.Type, field.IsRequired, field.IsUnique, field.IsHidden, field.DefaultValue, field.Order);
                 db.Execute("DELETE FROM ComboValues WHERE FieldID = @p0", field.ID);
                 SaveComboValues(db, field);
                 db.Commit();
