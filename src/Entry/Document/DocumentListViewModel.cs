@@ -124,7 +124,7 @@ namespace Valvovo.ArchivingUI.Entry.Document
 
         private void OnNewDocument()
         {
-            DocumentFieldValue documentTypeGuidDocumentFieldValue = searchFields.Where(dfv => dfv.IsTypeGuid).FirstOrDefault() as DocumentFieldValue;
+            DocumentFieldValue documentTypeGuidDocumentFieldValue = searchFields.Where(dfv => dfv.IsTypeGuid).FirstOrDefault();
 
             IDocumentTypesRepository documentTypesRepository = ContainerHelper.Container.Resolve<IDocumentTypesRepository>();
 
