@@ -104,7 +104,8 @@ namespace Valvovo.ArchivingUI.ModelProxy
 			}
 			set
 			{
-				Byte[] oldValue = file.FileData.FileBytes;
+				Byte[] oldValue = FileBytes;
+				file.FileData = file.FileData ?? new FileData();
 				file.FileData.FileBytes = value;
 				SetProperty(ref oldValue, value);
 			}

@@ -9,6 +9,7 @@ using Valvovo.Archiving.Search.Structure;
 using Valvovo.Archiving.Utility;
 using Valvovo.ArchivingUI.Entry.Controls;
 using Valvovo.ArchivingUI.Entry.Document;
+using Valvovo.ArchivingUI.ModelProxy;
 using Valvovo.ArchivingUI.Tests.BackEnd;
 using Valvovo.ArchivingUI.ValidationAttributes;
 using Xunit;
@@ -62,6 +63,16 @@ namespace Valvovo.ArchivingUI.Tests.Entry
             editor.DocumentId = Guid.Empty;
             editor.IsUnique = false;
             Assert.Equal(ValidationResult.Success, unique.GetValidationResult("INV-1", new ValidationContext(editor)));
+        }
+
+        [Fact]
+        public void FileWithoutDataTakesTheBytesSetOnIt()
+        {
+            var file = new FileProxy(new File { FileName = "scan" });
+
+            file.FileBytes = new byte[] { 1, 2 };
+
+            Assert.Equal(new byte[] { 1, 2 }, file.File.FileData.FileBytes);
         }
 
         /// <summary>
